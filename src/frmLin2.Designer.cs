@@ -1,0 +1,353 @@
+namespace GameLanucher
+{
+    partial class frmLin2 : System.Windows.Forms.Form
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.webAd = new System.Windows.Forms.WebBrowser();
+            this.cmdVTalk = new System.Windows.Forms.PictureBox();
+            this.cmdTTalk = new System.Windows.Forms.PictureBox();
+            this.cmdNTalk = new System.Windows.Forms.PictureBox();
+            this.cmdFPing = new System.Windows.Forms.PictureBox();
+            this.cmdGrabber = new System.Windows.Forms.PictureBox();
+            this.cmdSite3 = new System.Windows.Forms.PictureBox();
+            this.cmdSite2 = new System.Windows.Forms.PictureBox();
+            this.cmdSite1 = new System.Windows.Forms.PictureBox();
+            this.cmdFolder1 = new System.Windows.Forms.PictureBox();
+            this.cmdFolder = new System.Windows.Forms.PictureBox();
+            this.cmdExit = new System.Windows.Forms.PictureBox();
+            this.cmdRun1 = new System.Windows.Forms.PictureBox();
+            this.cmdRun = new System.Windows.Forms.PictureBox();
+            this.cmdSite4 = new System.Windows.Forms.PictureBox();
+            this.cmdSite5 = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdVTalk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdTTalk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdNTalk)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFPing)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdGrabber)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFolder1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFolder)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdExit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdRun1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdRun)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite4)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite5)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // webAd
+            // 
+            this.webAd.Location = new System.Drawing.Point(14, 47);
+            this.webAd.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webAd.Name = "webAd";
+            this.webAd.Size = new System.Drawing.Size(547, 368);
+            this.webAd.TabIndex = 67;
+            // 
+            // cmdVTalk
+            // 
+            this.cmdVTalk.BackColor = System.Drawing.Color.Transparent;
+            this.cmdVTalk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdVTalk.Image = global::GameLanucher.Properties.Resources.lin2_tok04_off;
+            this.cmdVTalk.Location = new System.Drawing.Point(761, 367);
+            this.cmdVTalk.Name = "cmdVTalk";
+            this.cmdVTalk.Size = new System.Drawing.Size(53, 43);
+            this.cmdVTalk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdVTalk.TabIndex = 63;
+            this.cmdVTalk.TabStop = false;
+            this.cmdVTalk.Click += new System.EventHandler(this.cmdVTalk_Click);
+            this.cmdVTalk.MouseEnter += new System.EventHandler(this.cmdVTalk_MouseEnter);
+            this.cmdVTalk.MouseLeave += new System.EventHandler(this.cmdVTalk_MouseLeave);
+            // 
+            // cmdTTalk
+            // 
+            this.cmdTTalk.BackColor = System.Drawing.Color.Transparent;
+            this.cmdTTalk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdTTalk.Image = global::GameLanucher.Properties.Resources.lin2_tok03_off;
+            this.cmdTTalk.Location = new System.Drawing.Point(703, 367);
+            this.cmdTTalk.Name = "cmdTTalk";
+            this.cmdTTalk.Size = new System.Drawing.Size(53, 43);
+            this.cmdTTalk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdTTalk.TabIndex = 62;
+            this.cmdTTalk.TabStop = false;
+            this.cmdTTalk.Click += new System.EventHandler(this.cmdTTalk_Click);
+            this.cmdTTalk.MouseEnter += new System.EventHandler(this.cmdTTalk_MouseEnter);
+            this.cmdTTalk.MouseLeave += new System.EventHandler(this.cmdTTalk_MouseLeave);
+            // 
+            // cmdNTalk
+            // 
+            this.cmdNTalk.BackColor = System.Drawing.Color.Transparent;
+            this.cmdNTalk.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdNTalk.Image = global::GameLanucher.Properties.Resources.lin2_tok02_off;
+            this.cmdNTalk.Location = new System.Drawing.Point(645, 367);
+            this.cmdNTalk.Name = "cmdNTalk";
+            this.cmdNTalk.Size = new System.Drawing.Size(53, 43);
+            this.cmdNTalk.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdNTalk.TabIndex = 64;
+            this.cmdNTalk.TabStop = false;
+            this.cmdNTalk.Click += new System.EventHandler(this.cmdNTalk_Click);
+            this.cmdNTalk.MouseEnter += new System.EventHandler(this.cmdNTalk_MouseEnter);
+            this.cmdNTalk.MouseLeave += new System.EventHandler(this.cmdNTalk_MouseLeave);
+            // 
+            // cmdFPing
+            // 
+            this.cmdFPing.BackColor = System.Drawing.Color.Transparent;
+            this.cmdFPing.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdFPing.Image = global::GameLanucher.Properties.Resources.fastgo_off;
+            this.cmdFPing.Location = new System.Drawing.Point(704, 424);
+            this.cmdFPing.Name = "cmdFPing";
+            this.cmdFPing.Size = new System.Drawing.Size(116, 43);
+            this.cmdFPing.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdFPing.TabIndex = 66;
+            this.cmdFPing.TabStop = false;
+            this.cmdFPing.Click += new System.EventHandler(this.cmdFPing_Click);
+            this.cmdFPing.MouseEnter += new System.EventHandler(this.cmdFPing_MouseEnter);
+            this.cmdFPing.MouseLeave += new System.EventHandler(this.cmdFPing_MouseLeave);
+            // 
+            // cmdGrabber
+            // 
+            this.cmdGrabber.BackColor = System.Drawing.Color.Transparent;
+            this.cmdGrabber.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdGrabber.Image = global::GameLanucher.Properties.Resources.lin2_tok05_off;
+            this.cmdGrabber.Location = new System.Drawing.Point(581, 424);
+            this.cmdGrabber.Name = "cmdGrabber";
+            this.cmdGrabber.Size = new System.Drawing.Size(116, 43);
+            this.cmdGrabber.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdGrabber.TabIndex = 65;
+            this.cmdGrabber.TabStop = false;
+            this.cmdGrabber.Click += new System.EventHandler(this.cmdGrabber_Click);
+            this.cmdGrabber.MouseEnter += new System.EventHandler(this.cmdGrabber_MouseEnter);
+            this.cmdGrabber.MouseLeave += new System.EventHandler(this.cmdGrabber_MouseLeave);
+            // 
+            // cmdSite3
+            // 
+            this.cmdSite3.BackColor = System.Drawing.Color.Transparent;
+            this.cmdSite3.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdSite3.Image = global::GameLanucher.Properties.Resources.lin2_btn07_off;
+            this.cmdSite3.Location = new System.Drawing.Point(232, 424);
+            this.cmdSite3.Name = "cmdSite3";
+            this.cmdSite3.Size = new System.Drawing.Size(107, 43);
+            this.cmdSite3.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdSite3.TabIndex = 60;
+            this.cmdSite3.TabStop = false;
+            this.cmdSite3.Click += new System.EventHandler(this.cmdSite3_Click);
+            this.cmdSite3.MouseEnter += new System.EventHandler(this.cmdSite3_MouseEnter);
+            this.cmdSite3.MouseLeave += new System.EventHandler(this.cmdSite3_MouseLeave);
+            // 
+            // cmdSite2
+            // 
+            this.cmdSite2.BackColor = System.Drawing.Color.Transparent;
+            this.cmdSite2.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdSite2.Image = global::GameLanucher.Properties.Resources.lin2_btn06_off;
+            this.cmdSite2.Location = new System.Drawing.Point(122, 424);
+            this.cmdSite2.Name = "cmdSite2";
+            this.cmdSite2.Size = new System.Drawing.Size(107, 43);
+            this.cmdSite2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdSite2.TabIndex = 61;
+            this.cmdSite2.TabStop = false;
+            this.cmdSite2.Click += new System.EventHandler(this.cmdSite2_Click);
+            this.cmdSite2.MouseEnter += new System.EventHandler(this.cmdSite2_MouseEnter);
+            this.cmdSite2.MouseLeave += new System.EventHandler(this.cmdSite2_MouseLeave);
+            // 
+            // cmdSite1
+            // 
+            this.cmdSite1.BackColor = System.Drawing.Color.Transparent;
+            this.cmdSite1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdSite1.Image = global::GameLanucher.Properties.Resources.lin2_btn05_off;
+            this.cmdSite1.Location = new System.Drawing.Point(11, 424);
+            this.cmdSite1.Name = "cmdSite1";
+            this.cmdSite1.Size = new System.Drawing.Size(107, 43);
+            this.cmdSite1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdSite1.TabIndex = 59;
+            this.cmdSite1.TabStop = false;
+            this.cmdSite1.Click += new System.EventHandler(this.cmdSite1_Click);
+            this.cmdSite1.MouseEnter += new System.EventHandler(this.cmdSite1_MouseEnter);
+            this.cmdSite1.MouseLeave += new System.EventHandler(this.cmdSite1_MouseLeave);
+            // 
+            // cmdFolder1
+            // 
+            this.cmdFolder1.BackColor = System.Drawing.Color.Transparent;
+            this.cmdFolder1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdFolder1.Image = global::GameLanucher.Properties.Resources.lin2_btn04_off;
+            this.cmdFolder1.Location = new System.Drawing.Point(698, 234);
+            this.cmdFolder1.Name = "cmdFolder1";
+            this.cmdFolder1.Size = new System.Drawing.Size(107, 101);
+            this.cmdFolder1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdFolder1.TabIndex = 53;
+            this.cmdFolder1.TabStop = false;
+            this.cmdFolder1.Click += new System.EventHandler(this.cmdFolder1_Click);
+            this.cmdFolder1.MouseEnter += new System.EventHandler(this.cmdFolder1_MouseEnter);
+            this.cmdFolder1.MouseLeave += new System.EventHandler(this.cmdFolder1_MouseLeave);
+            // 
+            // cmdFolder
+            // 
+            this.cmdFolder.BackColor = System.Drawing.Color.Transparent;
+            this.cmdFolder.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdFolder.Image = global::GameLanucher.Properties.Resources.lin2_btn03_off;
+            this.cmdFolder.Location = new System.Drawing.Point(587, 234);
+            this.cmdFolder.Name = "cmdFolder";
+            this.cmdFolder.Size = new System.Drawing.Size(107, 101);
+            this.cmdFolder.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdFolder.TabIndex = 54;
+            this.cmdFolder.TabStop = false;
+            this.cmdFolder.Click += new System.EventHandler(this.cmdFolder_Click);
+            this.cmdFolder.MouseEnter += new System.EventHandler(this.cmdFolder_MouseEnter);
+            this.cmdFolder.MouseLeave += new System.EventHandler(this.cmdFolder_MouseLeave);
+            // 
+            // cmdExit
+            // 
+            this.cmdExit.BackColor = System.Drawing.Color.Transparent;
+            this.cmdExit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdExit.Image = global::GameLanucher.Properties.Resources.lin2_close_off;
+            this.cmdExit.Location = new System.Drawing.Point(799, 5);
+            this.cmdExit.Name = "cmdExit";
+            this.cmdExit.Size = new System.Drawing.Size(25, 25);
+            this.cmdExit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdExit.TabIndex = 56;
+            this.cmdExit.TabStop = false;
+            this.cmdExit.Click += new System.EventHandler(this.cmdExit_Click);
+            this.cmdExit.MouseEnter += new System.EventHandler(this.cmdExit_MouseEnter);
+            this.cmdExit.MouseLeave += new System.EventHandler(this.cmdExit_MouseLeave);
+            // 
+            // cmdRun1
+            // 
+            this.cmdRun1.BackColor = System.Drawing.Color.Transparent;
+            this.cmdRun1.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdRun1.Image = global::GameLanucher.Properties.Resources.lin2_btn02_off;
+            this.cmdRun1.Location = new System.Drawing.Point(698, 64);
+            this.cmdRun1.Name = "cmdRun1";
+            this.cmdRun1.Size = new System.Drawing.Size(107, 101);
+            this.cmdRun1.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdRun1.TabIndex = 57;
+            this.cmdRun1.TabStop = false;
+            this.cmdRun1.Click += new System.EventHandler(this.cmdRun1_Click);
+            this.cmdRun1.MouseEnter += new System.EventHandler(this.cmdRun1_MouseEnter);
+            this.cmdRun1.MouseLeave += new System.EventHandler(this.cmdRun1_MouseLeave);
+            // 
+            // cmdRun
+            // 
+            this.cmdRun.BackColor = System.Drawing.Color.Transparent;
+            this.cmdRun.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdRun.Image = global::GameLanucher.Properties.Resources.lin2_btn01_off;
+            this.cmdRun.Location = new System.Drawing.Point(587, 64);
+            this.cmdRun.Name = "cmdRun";
+            this.cmdRun.Size = new System.Drawing.Size(107, 101);
+            this.cmdRun.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdRun.TabIndex = 58;
+            this.cmdRun.TabStop = false;
+            this.cmdRun.Click += new System.EventHandler(this.cmdRun_Click);
+            this.cmdRun.MouseEnter += new System.EventHandler(this.cmdRun_MouseEnter);
+            this.cmdRun.MouseLeave += new System.EventHandler(this.cmdRun_MouseLeave);
+            // 
+            // cmdSite4
+            // 
+            this.cmdSite4.BackColor = System.Drawing.Color.Transparent;
+            this.cmdSite4.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdSite4.Location = new System.Drawing.Point(343, 424);
+            this.cmdSite4.Name = "cmdSite4";
+            this.cmdSite4.Size = new System.Drawing.Size(107, 43);
+            this.cmdSite4.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdSite4.TabIndex = 60;
+            this.cmdSite4.TabStop = false;
+            this.cmdSite4.Visible = false;
+            this.cmdSite4.Click += new System.EventHandler(this.cmdSite4_Click);
+            this.cmdSite4.MouseEnter += new System.EventHandler(this.cmdSite4_MouseEnter);
+            this.cmdSite4.MouseLeave += new System.EventHandler(this.cmdSite4_MouseLeave);
+            // 
+            // cmdSite5
+            // 
+            this.cmdSite5.BackColor = System.Drawing.Color.Transparent;
+            this.cmdSite5.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.cmdSite5.Location = new System.Drawing.Point(454, 424);
+            this.cmdSite5.Name = "cmdSite5";
+            this.cmdSite5.Size = new System.Drawing.Size(107, 43);
+            this.cmdSite5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.cmdSite5.TabIndex = 60;
+            this.cmdSite5.TabStop = false;
+            this.cmdSite5.Visible = false;
+            this.cmdSite5.Click += new System.EventHandler(this.cmdSite5_Click);
+            this.cmdSite5.MouseEnter += new System.EventHandler(this.cmdSite5_MouseEnter);
+            this.cmdSite5.MouseLeave += new System.EventHandler(this.cmdSite5_MouseLeave);
+            // 
+            // frmLin2
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.ClientSize = new System.Drawing.Size(830, 477);
+            this.Controls.Add(this.webAd);
+            this.Controls.Add(this.cmdVTalk);
+            this.Controls.Add(this.cmdTTalk);
+            this.Controls.Add(this.cmdNTalk);
+            this.Controls.Add(this.cmdFPing);
+            this.Controls.Add(this.cmdGrabber);
+            this.Controls.Add(this.cmdSite5);
+            this.Controls.Add(this.cmdSite4);
+            this.Controls.Add(this.cmdSite3);
+            this.Controls.Add(this.cmdSite2);
+            this.Controls.Add(this.cmdSite1);
+            this.Controls.Add(this.cmdFolder1);
+            this.Controls.Add(this.cmdFolder);
+            this.Controls.Add(this.cmdExit);
+            this.Controls.Add(this.cmdRun1);
+            this.Controls.Add(this.cmdRun);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "frmLin2";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "리니지II 실행기";
+            this.Load += new System.EventHandler(this.frmLin2_Load);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmLin2_MouseMove);
+            ((System.ComponentModel.ISupportInitialize)(this.cmdVTalk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdTTalk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdNTalk)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFPing)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdGrabber)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFolder1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdFolder)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdExit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdRun1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdRun)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite4)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmdSite5)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.WebBrowser webAd;
+        private System.Windows.Forms.PictureBox cmdVTalk;
+        private System.Windows.Forms.PictureBox cmdTTalk;
+        private System.Windows.Forms.PictureBox cmdNTalk;
+        private System.Windows.Forms.PictureBox cmdFPing;
+        private System.Windows.Forms.PictureBox cmdGrabber;
+        private System.Windows.Forms.PictureBox cmdSite3;
+        private System.Windows.Forms.PictureBox cmdSite2;
+        private System.Windows.Forms.PictureBox cmdSite1;
+        private System.Windows.Forms.PictureBox cmdFolder1;
+        private System.Windows.Forms.PictureBox cmdFolder;
+        private System.Windows.Forms.PictureBox cmdExit;
+        private System.Windows.Forms.PictureBox cmdRun1;
+        private System.Windows.Forms.PictureBox cmdRun;
+        private System.Windows.Forms.PictureBox cmdSite4;
+        private System.Windows.Forms.PictureBox cmdSite5;
+    }
+}
