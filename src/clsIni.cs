@@ -4,6 +4,7 @@ using System.Text;
 using System.Collections;
 using System.IO;
 
+namespace GameLanucher {
 /// <summary>
 /// Wrappers over the Win32 profile functions. A file name without a path is looked up in the
 /// Windows directory, not the working directory. Every reader uses a 255-character buffer, so
@@ -237,4 +238,5 @@ class clsIni
         }
     }
 	
+}
 }

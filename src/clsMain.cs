@@ -7,6 +7,7 @@ using Microsoft.Win32;
 using System.Threading;
 using System.ComponentModel;
 
+namespace GameLanucher {
 /// <summary>
 /// Shared static helpers for the launcher. Tool paths and URLs start empty, so Load_Env must run
 /// before AppExecuteEtc. Until then, AppExecuteEtc can only use the built-in paths and opens no
@@ -14,7 +15,7 @@ using System.ComponentModel;
 /// </summary>
 class clsMain
 {
-	public const int WMNCLBUTTONDOWN = 0xA1;
+	public const int WM_NCLBUTTONDOWN = 0xA1;
 	public const int HTCAPTION = 0x2;
 
 	/// <summary>
@@ -39,6 +40,18 @@ class clsMain
 		SW_SHOWDEFAULT = 10,
 		SW_FORCEMINIMIZE = 11,
 		SW_MAX = 11
+	}
+	/// <summary>
+	/// Tool indexes for AppExecuteEtc.
+	/// </summary>
+	public enum etcAppType : int
+	{
+		eGTALK = 0,
+		eNTALK = 1,
+		eTTALK = 2,
+		eVTALK = 3,
+		eGRABBER = 4,
+		eFPING = 5
 	}
 	[DllImport("shell32.dll")]
 	static extern IntPtr ShellExecute(IntPtr hwnd, String lpOperation, String lpFile, String lpParameters, String lpDirectory, ShowCommands nShowCmd );
@@ -75,10 +88,10 @@ class clsMain
     static string m_Drv = "Z:";
     public static bool m_NoFolderView = false;
 
-    public static object m_img4_on;
-    public static object m_img4_off;
-    public static object m_img5_on;
-    public static object m_img5_off;
+    public static System.Drawing.Image m_img4_on;
+    public static System.Drawing.Image m_img4_off;
+    public static System.Drawing.Image m_img5_on;
+    public static System.Drawing.Image m_img5_off;
     const string GTalk = @"C:\Hangame\GameTalk\GameTalk.exe";
     const string NTalk = @"C:\Program Files\PlayNC\NCtalk\NCtalk.exe";
     const string TTalk = @"C:\Program Files\TALKON\TalkOnMain.exe";
@@ -461,4 +474,5 @@ class clsMain
                 break;
         }
     }
+}
 }

@@ -340,7 +340,7 @@ namespace GameLanucher
             clsMain.ReleaseCapture();
             // The form has no border, so this hands Windows a press on the caption through these
             // clsMain values, letting the window be dragged by its surface.
-            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HT_CAPTION, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)

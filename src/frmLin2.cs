@@ -368,7 +368,7 @@ namespace GameLanucher
             // The form has no border. This hands the mouse to Windows as a press on the title bar,
             // so the window can be dragged by its background.
             clsMain.ReleaseCapture();
-            clsMain.SendMessage(Handle, (int)clsMain.WM.NCLBUTTONDOWN, (int)clsMain.HTCaptions.HTCAPTION, 0);
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
 
         }
         #endregion

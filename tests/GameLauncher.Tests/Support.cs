@@ -1,0 +1,169 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GameLanucher.Tests
+{
+    /// <summary>
+    /// What a PC-cafe machine would have, made for one test: GameExe.ini / GameUrl.ini beside the
+    /// exe, a folder of its own, and programs that write each start ("name|working folder|args")
+    /// into a log. IExplore.exe, subst and explorer.exe are such programs, first on PATH.
+    /// </summary>
+    sealed class Pc : IDisposable
+    {
+        public readonly string Root = Path.Combine(Path.GetTempPath(), "pc-" + Guid.NewGuid().ToString("N"));
+        readonly string log;
+        readonly string oldPath = Environment.GetEnvironmentVariable("PATH");
+        readonly string[] regKeys;
+
+        public static string ExeIni { get { return Application.StartupPath + "/GameExe.ini"; } }
+        public static string UrlIni { get { return Application.StartupPath + "/GameUrl.ini"; } }
+
+        /// <param name="regKeys">HKCU/HKLM keys ("HKCU\\...") the test writes, removed afterwards.</param>
+        public Pc(params string[] regKeys)
+        {
+            this.regKeys = regKeys;
+            log = Path.Combine(Root, "log.txt");
+            Directory.CreateDirectory(Path.Combine(Root, "bin"));
+            foreach (string name in new[] { "IExplore.exe", "subst", "explorer.exe" })
+                Script(Path.Combine(Root, "bin", name));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "bin") + ":" + oldPath);
+            File.WriteAllText(ExeIni, "[Env]\n");
+            File.Delete(UrlIni);
+            clsMain.m_NoFolderView = false;
+        }
+
+        /// <summary>Writes a recording program at path (folders made), and returns path.</summary>
+        public string Script(string path)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, "#!/bin/sh\necho \"$(basename \"$0\")|$PWD|$*\" >> '" + log + "'\n");
+            Process.Start("chmod", "+x '" + path + "'").WaitForExit();
+            return path;
+        }
+
+        /// <summary>A folder under Root (made), with '/' separators.</summary>
+        public string Dir(string relative)
+        {
+            string path = Path.Combine(Root, relative);
+            Directory.CreateDirectory(path);
+            return path;
+        }
+
+        public void Exe(string text) { File.WriteAllText(ExeIni, text); }
+        public void Url(string text) { File.WriteAllText(UrlIni, text); }
+
+        /// <summary>Waits (up to 10 s) for a started program's line containing every part.</summary>
+        public string Wait(params string[] parts)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                string found = Lines().FirstOrDefault(l => parts.All(l.Contains));
+                if (found != null) return found;
+                Thread.Sleep(100);
+            }
+            throw new Xunit.Sdk.XunitException("nothing started with " + string.Join(", ", parts) + "; log:\n" + string.Join("\n", Lines()));
+        }
+
+        /// <summary>Gives started programs a moment, then returns every line.</summary>
+        public string[] Settle()
+        {
+            Thread.Sleep(1500);
+            return Lines();
+        }
+
+        string[] Lines() { return File.Exists(log) ? File.ReadAllLines(log) : new string[0]; }
+
+        public void Dispose()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            Environment.SetEnvironmentVariable("PATH", oldPath);
+            File.Delete(ExeIni);
+            File.Delete(UrlIni);
+            foreach (string key in regKeys)
+            {
+                RegistryKey hive = key.StartsWith("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
+                hive.DeleteSubKeyTree(key.Substring(5), false);
+            }
+            clsMain.m_NoFolderView = false;
+            Directory.Delete(Root, true);
+        }
+    }
+
+    /// <summary>Drives the forms as a user does: opens them, clicks their controls, answers dialogs.</summary>
+    static class Ui
+    {
+        /// <summary>Loads the settings as Program.Main does, then shows the form (its Load runs).</summary>
+        public static T Open<T>() where T : Form, new()
+        {
+            clsMain.Load_Env(Pc.ExeIni, Pc.UrlIni);
+            T form = new T();
+            form.Show();
+            // Load sets ShowInTaskbar, which makes Mono recreate the window: wait for the new one.
+            for (int i = 0; i < 200 && !form.IsHandleCreated; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Application.DoEvents();
+            return form;
+        }
+
+        public static Control Find(Form form, string name) { return form.Controls.Find(name, true).Single(); }
+
+        /// <summary>A click on the named control, through the events the designer wired.</summary>
+        public static void Click(Form form, string name) { Raise(Find(form, name), "OnClick", EventArgs.Empty); }
+
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public,
+                null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>Presses the answer button of each message box shown while action runs; returns their texts.</summary>
+        public static string[] Answer(DialogResult answer, Action action)
+        {
+            var texts = new System.Collections.Generic.List<string>();
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                texts.Add(string.Join(" ", box.Controls.Cast<Control>().Select(c => c.Text)) + " " + GetMessage(box));
+                Button button = box.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
+                if (button != null) button.PerformClick(); else box.DialogResult = answer;
+            };
+            timer.Start();
+            try { action(); } finally { timer.Dispose(); }
+            return texts.ToArray();
+        }
+
+        static string GetMessage(Form box)
+        {
+            FieldInfo f = box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return f == null ? "" : (string)f.GetValue(box);
+        }
+
+        /// <summary>Runs Program.Main with args; onOpen runs on the first launcher window Main opens.</summary>
+        public static void Main(string[] args, Action<Form> onOpen)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate
+            {
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault();
+                if (form == null || !form.Visible || !form.IsHandleCreated) return;
+                timer.Stop();
+                onOpen(form);
+            };
+            timer.Start();
+            try
+            {
+                typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { args });
+            }
+            finally { timer.Dispose(); }
+        }
+    }
+}
