@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -26,8 +28,14 @@ namespace GameLanucher.Tests
         public static string ExeIni { get { return Application.StartupPath + "/GameExe.ini"; } }
         public static string UrlIni { get { return Application.StartupPath + "/GameUrl.ini"; } }
 
+        /// <summary>Runs a test's body in a new Pc, on a UI thread of its own.</summary>
         /// <param name="regKeys">HKCU/HKLM keys ("HKCU\\...") the test writes, removed afterwards.</param>
-        public Pc(params string[] regKeys)
+        public static void Run(Action<Pc> body, params string[] regKeys)
+        {
+            Ui.Invoke(() => { using (var pc = new Pc(regKeys)) body(pc); });
+        }
+
+        Pc(string[] regKeys)
         {
             this.regKeys = regKeys;
             log = Path.Combine(Root, "log.txt");
@@ -79,11 +87,31 @@ namespace GameLanucher.Tests
             return Lines();
         }
 
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern int open(string path, int flags, int mode);
+
+        /// <summary>What native code (such as the shell32 stand-in) writes on standard error while action runs.</summary>
+        public string NativeStderr(Action action)
+        {
+            string file = Path.Combine(Root, "stderr.txt");
+            int saved = dup(2), fd = open(file, 0x1 | 0x40 | 0x200, 420);  // O_WRONLY | O_CREAT | O_TRUNC, 0644
+            dup2(fd, 2);
+            close(fd);
+            try { action(); }
+            finally { dup2(saved, 2); close(saved); }
+            return File.ReadAllText(file);
+        }
+
         string[] Lines() { return File.Exists(log) ? File.ReadAllLines(log) : new string[0]; }
 
         public void Dispose()
         {
+            Ui.Pump();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            Ui.Pump();
+            OtherWindow.DestroyLeftOvers();
             Environment.SetEnvironmentVariable("PATH", oldPath);
             File.Delete(ExeIni);
             File.Delete(UrlIni);
@@ -100,6 +128,24 @@ namespace GameLanucher.Tests
     /// <summary>Drives the forms as a user does: opens them, clicks their controls, answers dialogs.</summary>
     static class Ui
     {
+        /// <summary>
+        /// Runs action on a thread of its own, so that the quit message Application.Exit leaves
+        /// behind (Run buttons, Main) ends with that thread instead of the next test's message loop.
+        /// </summary>
+        public static void Invoke(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception e) { error = e is TargetInvocationException ? e.InnerException : e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         /// <summary>Loads the settings as Program.Main does, then shows the form (its Load runs).</summary>
         public static T Open<T>() where T : Form, new()
         {
@@ -110,6 +156,12 @@ namespace GameLanucher.Tests
             for (int i = 0; i < 200 && !form.IsHandleCreated; i++) { Application.DoEvents(); Thread.Sleep(10); }
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Lets the forms handle what the X server sent them (focus, mapping) for a moment.</summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
         }
 
         public static Control Find(Form form, string name) { return form.Controls.Find(name, true).Single(); }
@@ -150,10 +202,12 @@ namespace GameLanucher.Tests
         /// <summary>Runs Program.Main with args; onOpen runs on the first launcher window Main opens.</summary>
         public static void Main(string[] args, Action<Form> onOpen)
         {
+            Application.DoEvents();
+            Form[] before = Application.OpenForms.Cast<Form>().ToArray();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += delegate
             {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault();
+                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !before.Contains(f));
                 if (form == null || !form.Visible || !form.IsHandleCreated) return;
                 timer.Stop();
                 onOpen(form);
@@ -165,5 +219,69 @@ namespace GameLanucher.Tests
             }
             finally { timer.Dispose(); }
         }
+    }
+
+    /// <summary>A top-level X window of another program, such as the PC-cafe's "Game List".</summary>
+    sealed class OtherWindow : IDisposable
+    {
+        const string X11 = "libX11.so.6";
+        [DllImport(X11)] static extern IntPtr XOpenDisplay(string name);
+        [DllImport(X11)] static extern IntPtr XDefaultRootWindow(IntPtr display);
+        [DllImport(X11)] static extern IntPtr XCreateSimpleWindow(IntPtr display, IntPtr parent, int x, int y, uint width, uint height, uint border, UIntPtr borderColour, UIntPtr background);
+        [DllImport(X11)] static extern IntPtr XInternAtom(IntPtr display, string name, bool onlyIfExists);
+        [DllImport(X11)] static extern int XChangeProperty(IntPtr display, IntPtr window, IntPtr property, IntPtr type, int format, int mode, byte[] data, int count);
+        [DllImport(X11)] static extern int XMapWindow(IntPtr display, IntPtr window);
+        [DllImport(X11)] static extern int XSync(IntPtr display, bool discard);
+        [DllImport(X11)] static extern int XGetWindowAttributes(IntPtr display, IntPtr window, int[] attributes);
+        [DllImport(X11)] static extern int XCloseDisplay(IntPtr display);
+        [DllImport(X11)] static extern int XDestroyWindow(IntPtr display, IntPtr window);
+
+        static readonly string[] captions = typeof(Program).Assembly.GetTypes()
+            .Where(t => t.IsSubclassOf(typeof(Form))).Select(t => { using (var f = (Form)Activator.CreateInstance(t)) return f.Text; }).ToArray();
+
+        /// <summary>
+        /// Mono keeps the X window of a launcher whose Load recreated its handle (ShowInTaskbar) after
+        /// the form is disposed; a later start would find it by caption and hand over to it.
+        /// </summary>
+        public static void DestroyLeftOvers()
+        {
+            IntPtr display = XOpenDisplay(null);
+            foreach (string caption in captions)
+            {
+                IntPtr window;
+                while ((window = clsMain.FindWindow(null, caption)) != IntPtr.Zero)
+                {
+                    XDestroyWindow(display, window);
+                    XSync(display, false);
+                }
+            }
+            XCloseDisplay(display);
+        }
+
+        readonly IntPtr display = XOpenDisplay(null);
+        readonly IntPtr window;
+
+        public OtherWindow(string title)
+        {
+            window = XCreateSimpleWindow(display, XDefaultRootWindow(display), 0, 0, 200, 100, 0, UIntPtr.Zero, UIntPtr.Zero);
+            byte[] name = System.Text.Encoding.UTF8.GetBytes(title);
+            XChangeProperty(display, window, XInternAtom(display, "_NET_WM_NAME", false), XInternAtom(display, "UTF8_STRING", false), 8, 0, name, name.Length);
+            XMapWindow(display, window);
+            XSync(display, false);
+        }
+
+        /// <summary>map_state of XWindowAttributes (LP64 layout) is IsViewable (2) while shown.</summary>
+        public bool Shown
+        {
+            get
+            {
+                var attributes = new int[64];
+                XSync(display, false);
+                XGetWindowAttributes(display, window, attributes);
+                return attributes[23] == 2;
+            }
+        }
+
+        public void Dispose() { XCloseDisplay(display); }
     }
 }
