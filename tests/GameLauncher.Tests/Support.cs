@@ -24,6 +24,7 @@ namespace GameLanucher.Tests
         readonly string log;
         readonly string oldPath = Environment.GetEnvironmentVariable("PATH");
         readonly string[] regKeys;
+        readonly System.Collections.Generic.List<string> links = new System.Collections.Generic.List<string>();
 
         public static string ExeIni { get { return Application.StartupPath + "/GameExe.ini"; } }
         public static string UrlIni { get { return Application.StartupPath + "/GameUrl.ini"; } }
@@ -63,6 +64,22 @@ namespace GameLanucher.Tests
             string path = Path.Combine(Root, relative);
             Directory.CreateDirectory(path);
             return path;
+        }
+
+        /// <summary>
+        /// image\&lt;name&gt;_off.PNG and _on.PNG beside the exe. Under Mono, GDI+ (new Bitmap) takes the
+        /// Windows path literally, so each also gets a link under that literal name.
+        /// </summary>
+        public void Image(string name)
+        {
+            Directory.CreateDirectory(Application.StartupPath + "/image");
+            foreach (string state in new[] { "_off.PNG", "_on.PNG" })
+            {
+                string file = Application.StartupPath + "/image/" + name + state, literal = Application.StartupPath + "\\image\\" + name + state;
+                using (var bitmap = new System.Drawing.Bitmap(4, 4)) bitmap.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                Process.Start("ln", "-sf '" + file + "' '" + literal + "'").WaitForExit();
+                links.Add(literal);
+            }
         }
 
         public void Exe(string text) { File.WriteAllText(ExeIni, text); }
@@ -115,6 +132,8 @@ namespace GameLanucher.Tests
             Environment.SetEnvironmentVariable("PATH", oldPath);
             File.Delete(ExeIni);
             File.Delete(UrlIni);
+            if (Directory.Exists(Application.StartupPath + "/image")) Directory.Delete(Application.StartupPath + "/image", true);
+            foreach (string link in links) Process.Start("rm", "-f '" + link + "'").WaitForExit();
             foreach (string key in regKeys)
             {
                 RegistryKey hive = key.StartsWith("HKLM") ? Registry.LocalMachine : Registry.CurrentUser;
