@@ -204,7 +204,8 @@ void *FindWindow(const char *cls, const char *name)
 		return NULL;
 	XSync(dpy, False);
 	if (XQueryTree(dpy, DefaultRootWindow(dpy), &root, &parent, &kids, &n)) {
-		for (i = 0; i < n && !found; i++)
+		/* XQueryTree lists bottom to top; Windows finds the topmost window first. */
+		for (i = n; i-- > 0 && !found;)
 			if (has_name(dpy, kids[i], name))
 				found = kids[i];
 		if (kids)
