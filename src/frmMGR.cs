@@ -448,9 +448,9 @@ namespace GameLanucher
             }
             else
             {
-              // Only the ENV section falls back to a "yg2_" prefixed file name. The game section
+              // Only the ENV section falls back to a "ma9r_" prefixed file name. The game section
               // has no such fallback.
-              string str = Application.StartupPath + "\\image\\yg2_" + ini;
+              string str = Application.StartupPath + "\\image\\ma9r_" + ini;
               if (clsMain.isFile(str + "_off.PNG"))
               {
                 clsMain.m_img4_off = new Bitmap(str + "_off.PNG", true);
@@ -499,7 +499,7 @@ namespace GameLanucher
             }
             else
             {
-              string str = Application.StartupPath + "\\image\\yg2_" + ini;
+              string str = Application.StartupPath + "\\image\\ma9r_" + ini;
               if (clsMain.isFile(str + "_off.PNG"))
               {
                 clsMain.m_img5_off = new Bitmap(str + "_off.PNG", true);

@@ -46,14 +46,16 @@ namespace GameLanucher.Tests
             Environment.SetEnvironmentVariable("PATH", Path.Combine(Root, "bin") + ":" + oldPath);
             File.WriteAllText(ExeIni, "[Env]\n");
             File.Delete(UrlIni);
+            // clsMain's settings as a new process starts with them (Load_Env keeps earlier values).
             clsMain.m_NoFolderView = false;
+            typeof(clsMain).GetField("m_Drv", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, "Z:");
         }
 
         /// <summary>Writes a recording program at path (folders made), and returns path.</summary>
         public string Script(string path)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, "#!/bin/sh\necho \"$(basename \"$0\")|$PWD|$*\" >> '" + log + "'\n");
+            File.WriteAllText(path, "#!/bin/sh\nprintf '%s|%s|%s\\n' \"$(basename \"$0\")\" \"$PWD\" \"$*\" >> '" + log + "'\n");
             Process.Start("chmod", "+x '" + path + "'").WaitForExit();
             return path;
         }
