@@ -67,7 +67,7 @@ class clsIni
 	/// <param name="lpFileName"></param>
 	/// <returns></returns>
 	[DllImport("kernel32", EntryPoint = "GetPrivateProfileSection")]
-	public static extern Int32 GetPrivateProfileSection(string lpAppName, string lpReturnedString, Int32 nSize, string lpFileName);
+	public static extern Int32 GetPrivateProfileSection(string lpAppName, byte[] lpReturnedString, Int32 nSize, string lpFileName);
 
 	/// <summary>
 	/// Integer 값을 읽어들임.
@@ -92,9 +92,8 @@ class clsIni
             }
             else
             {
-                // Convert.ToInt16 limits results to -32768..32767. Text such as "40000" or "abc"
-                // throws, and Default is returned.
-                return Convert.ToInt16(spacename.ToString());
+                // Text that is not a whole number, such as "abc", throws, and Default is returned.
+                return Convert.ToInt32(spacename.ToString());
             }
         }
         catch
@@ -182,8 +181,7 @@ class clsIni
 	public static bool setIni(string fileName, string IpAppName, string IpKeyName, string IpValue)
 	{
 		String file = fileName;
-		clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, file);
-		return true;
+		return clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, file);
 	}
 
     /// <summary>
@@ -199,8 +197,7 @@ class clsIni
     {
         // The two parts are joined with no separator, so filePath must end with a backslash.
         String file = filePath + fileName;
-        clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, file);
-        return true;
+        return clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, file);
     }
 
 	/// <summary>
@@ -222,9 +219,9 @@ class clsIni
                 String line;
                 while ((line = sr.ReadLine()) != null)
                 {
-                    // Any line with "]" after its first character counts, a key line included.
-                    // Both brackets are stripped wherever they occur, so "[Env]" gives "Env".
-                    if (line.IndexOf("]")> 0)
+                    // A line that starts with "[" and has "]" after it counts, so a key line
+                    // does not. Both brackets are stripped wherever they occur, so "[Env]" gives "Env".
+                    if (line.IndexOf("[") == 0 && line.IndexOf("]")> 0)
                     {
                         SectionLst.Add(line.Replace("[", "").Replace("]", ""));
                     }				

@@ -1,9 +1,8 @@
 using Microsoft.Win32;
 
 /// <summary>
-/// Reads return the supplied default on any failure: missing key, access denied, or missing value
-/// (GetValue gives null and ToString throws). Writes return false on any failure; HKLM writes
-/// normally need elevation.
+/// Reads return the supplied default on any failure: missing key, access denied, or missing value.
+/// Writes return false on any failure; HKLM writes normally need elevation.
 /// </summary>
 class clsRegistry
 {
@@ -19,10 +18,8 @@ class clsRegistry
 		string sHasil = sObjDefaultValue;
 		try
 		{
-			// The key is opened with write access, so a key that only allows reading also yields
-			// the default.
-			RegistryKey rk = Registry.CurrentUser.OpenSubKey(sPath, true);
-			sHasil = rk.GetValue(sValue).ToString();		
+			RegistryKey rk = Registry.CurrentUser.OpenSubKey(sPath);
+			sHasil = rk.GetValue(sValue, sObjDefaultValue).ToString();		
 			rk.Close();
 		}
 		catch { }
@@ -41,8 +38,8 @@ class clsRegistry
         string sHasil = sObjDefaultValue;
         try
         {
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey(sPath, true);
-            sHasil = rk.GetValue(sValue).ToString();
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey(sPath);
+            sHasil = rk.GetValue(sValue, sObjDefaultValue).ToString();
             rk.Close();
         }
         catch { }

@@ -340,6 +340,7 @@ namespace GameLanucher
 
         private void frmAion_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border or title bar, so this hands the mouse to Windows as if the
             // caption were pressed, letting the user drag the window by its body. ReleaseCapture

@@ -713,11 +713,12 @@ namespace GameLanucher
         }
 
         /// <summary>
-        /// The borderless form has no title bar, so every mouse move is passed to Windows as a left
-        /// press on the caption, which lets the window be dragged.
+        /// The borderless form has no title bar, so a mouse move with the left button held is passed
+        /// to Windows as a left press on the caption, which lets the window be dragged.
         /// </summary>
         private void frmAr2_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }

@@ -328,6 +328,7 @@ namespace GameLanucher
         }
         private void frmArche_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // Starts a window drag. 0xA1 is WM_NCLBUTTONDOWN and 2 is HTCAPTION, so Windows treats
             // the press as a grab of a title bar, which this borderless form does not have. Mouse

@@ -639,6 +639,7 @@ namespace GameLanucher
 //====================================================================================================
         private void frmAudition_MouseMove(object sender, MouseEventArgs e)
         {
+			if (e.Button != MouseButtons.Left) return;
 			// The form has no border and so no title bar to drag. Releasing the mouse capture and
 			// then sending WM_NCLBUTTONDOWN (0xA1) with HTCAPTION (2) makes Windows treat the
 			// press as one on a caption, so the window moves with the mouse while the button is

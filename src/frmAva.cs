@@ -658,10 +658,10 @@ namespace GameLanucher
 
         private void frmAva_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             // Releasing the mouse capture first and then sending a non-client left-button-down on
             // the caption makes Windows treat this as a title-bar drag, so the borderless form can
-            // be moved by its background. It runs on every mouse move over the form, not only
-            // while a button is held.
+            // be moved by its background. It acts only while the left button is held.
             clsMain.ReleaseCapture();
             clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }

@@ -322,6 +322,7 @@ namespace GameLanucher
 
         private void frmBnS_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border or title bar, so the window is moved from this handler.
             // ReleaseCapture must run before SendMessage, because the message only acts on the

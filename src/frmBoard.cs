@@ -21,8 +21,9 @@ namespace GameLanucher {
 
         // 마우스 이동
         private void frmBoard_MouseMove(object sender, MouseEventArgs e) {
-            // Runs on every move over the form's own surface, not over the browser or picture
-            // boxes, so the window can be dragged only from the uncovered margins.
+            if (e.Button != MouseButtons.Left) return;
+            // Runs on a move over the form's own surface, not over the browser or picture boxes,
+            // so the window can be dragged only from the uncovered margins.
             clsMain.ReleaseCapture();
             clsMain.SendMessage(Handle, 161, 2, 0);
         }

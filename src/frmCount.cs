@@ -328,6 +328,7 @@ namespace GameLanucher
 
         private void frmCount_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             //폼 이동
             clsMain.ReleaseCapture();
             // The form has no border (FormBorderStyle.None). Releasing capture and sending a

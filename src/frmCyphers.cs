@@ -378,6 +378,7 @@ namespace GameLanucher
         //Form 마우스 이동
         private void frmCyphers_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // ReleaseCapture followed by the Win32 non-client left-button-down on the caption
             // (0xA1, 0x2) lets Windows move this borderless form as if its title bar were dragged.

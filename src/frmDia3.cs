@@ -524,6 +524,7 @@ namespace GameLanucher
 
 		private void frmDia3_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if (e.Button != MouseButtons.Left) return;
 			// The mouse capture is released first so the system can take over the drag. With no
 			// border, this is the only way to move the window.
 			clsMain.ReleaseCapture();

@@ -337,6 +337,7 @@ namespace GameLanucher
 
         private void frmFifa3_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border, so this hands Windows a press on the caption through these
             // clsMain values, letting the window be dragged by its surface.

@@ -307,6 +307,7 @@ namespace GameLanucher
 
         private void frmLin_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)
         {
+            if (eventArgs.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // 0xA1 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After releasing the mouse capture, this
             // makes Windows treat the press as a title-bar drag, so the borderless form can be

@@ -365,6 +365,7 @@ namespace GameLanucher
 
         private void frmLin2_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             // The form has no border. This hands the mouse to Windows as a press on the title bar,
             // so the window can be dragged by its background.
             clsMain.ReleaseCapture();

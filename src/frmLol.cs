@@ -429,6 +429,7 @@ namespace GameLanucher
 
         private void frmLol_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border, so a press over its background is reported to Windows as a
             // press on the title bar (0x00A1 with 0x0002); Windows then drags the window.

@@ -611,6 +611,7 @@ namespace GameLanucher
 
     private void frmYG2_MouseMove(object sender, MouseEventArgs e)
     {
+      if (e.Button != MouseButtons.Left) return;
       clsMain.ReleaseCapture();
       // 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. This makes Windows treat the mouse as grabbing
       // the title bar, so the borderless form can be dragged. ReleaseCapture must come first, or

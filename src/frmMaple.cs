@@ -323,6 +323,7 @@ namespace GameLanucher
 
         private void frmMaple_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             // The mouse capture must be released first, or the form keeps the mouse and the system
             // never starts the drag.
             clsMain.ReleaseCapture();

@@ -300,6 +300,7 @@ namespace GameLanucher
         #region -- Private Function(Event Method) -- Mouse Event
         private void frmRohan_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border, so this is what lets the user drag it. 0xA1 is the Win32
             // non-client left-button-down message and 2 is the caption hit-test code, so Windows

@@ -279,6 +279,7 @@ namespace GameLanucher
         /// picture buttons and the ad browser do not.
         /// </summary>
         private void frmSf_MouseMove(object sender, MouseEventArgs e) {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // These are the Win32 values for WM_NCLBUTTONDOWN (0xA1) and HTCAPTION.
             const int WM_NCLBUTTONDOWN = 161;

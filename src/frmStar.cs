@@ -119,10 +119,8 @@ namespace GameLanucher
                 regChk = true;
             }
 
-            // wTmp still holds the InstallPath read above. szDir replaces it only when that value
-            // is an existing directory. Otherwise the InstallPath value is what gets combined with
-            // szFile.
-            if (clsMain.isDirectory(wTmp)) wTmp = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szDir", "");
+            // The client's folder is szDir, combined with szFile.
+            wTmp = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szDir", "");
             wEnv = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szFile", "");
 
             if (clsMain.isFile(wTmp + "\\" + wEnv))
@@ -315,10 +313,12 @@ namespace GameLanucher
         /// <summary>
         /// This handler is wired to this form's MouseMove despite its name. The form has no border,
         /// so releasing capture and sending WM_NCLBUTTONDOWN with HT_CAPTION makes Windows drag the
-        /// window as if by its title bar. It runs on every move over the form's background.
+        /// window as if by its title bar. It acts on a move over the form's background while the
+        /// left button is held.
         /// </summary>
         private void frmWar3_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             clsMain.SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
         }

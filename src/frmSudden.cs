@@ -670,10 +670,10 @@ namespace GameLanucher
 
 		private void cmdFolder2_Click_1(object sender, System.EventArgs e)
 		{
+			if(!clsMain.isDirectory(ExePath1)) return;
 			if(MessageBox.Show("넥슨 서든어택 스킨을 제거 하겠습니까?", "질문",MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
 			{
-				// The paths are built from ExePath1. If neither the ini nor the registry gave a
-				// folder, ExePath1 is still empty.
+				// The paths are built from ExePath1, the folder found in Load.
 				clsMain.DeleteFile(ExePath1+"\\game\\sa_interface.rez");
 				clsMain.DeleteFile(ExePath1+"\\game\\sa_weapons.rez");
 				clsMain.DeleteFile(ExePath1+"\\game\\sa_tex.rez");
@@ -825,6 +825,7 @@ namespace GameLanucher
 
 		private void frmSudden_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
+			if (e.Button != MouseButtons.Left) return;
 			clsMain.ReleaseCapture();
 			// WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the press as a grab on a title
 			// bar, so the borderless form can be dragged. ReleaseCapture must come first, or the

@@ -449,6 +449,7 @@ namespace GameLanucher
          /// </summary>
          private void frmTera_MouseMove(object sender, MouseEventArgs e)
          {
+             if (e.Button != MouseButtons.Left) return;
              //폼 드래그 Hook 위치 이동 
              clsMain.ReleaseCapture();
              clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);

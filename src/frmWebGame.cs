@@ -17,6 +17,7 @@ namespace GameLanucher {
 
         // 마우스 이동
         private void frmWebGame_MouseMove(object sender, MouseEventArgs e) {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }

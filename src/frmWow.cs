@@ -309,11 +309,12 @@ namespace GameLanucher
         }
 
         /// <summary>
-        /// Nothing is deleted unless the user answers OK. Only the Interface, WTF and Fonts folders
-        /// under ExePath are passed to FolderDelete.
+        /// Nothing is deleted unless a game folder was found and the user answers OK. Only the
+        /// Interface, WTF and Fonts folders under ExePath are passed to FolderDelete.
         /// </summary>
         private void cmdFolder1_Click(object sender, EventArgs e)
         {
+            if (!clsMain.isDirectory(ExePath)) return;
             string DelFolder = "";
             if (MessageBox.Show("애드온 정보(Interface, Font, WTF)를 초기화 하겠습니까?",
                             "질문", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
@@ -410,6 +411,7 @@ namespace GameLanucher
         /// </summary>
         private void frmWow_MouseMove(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }

@@ -663,6 +663,7 @@ namespace GameLanucher
 
         private void frmYG2_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // The form has no border, so this handler is what lets it be dragged. It fires only
             // while the pointer is over the form's own surface, not over the buttons or the

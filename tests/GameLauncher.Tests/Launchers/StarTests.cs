@@ -48,6 +48,22 @@ namespace GameLanucher.Tests
         }
 
         [Fact]
+        public void RunStartsThePcCafeClientOnTheStartThatRegistersTheGame()
+        {
+            Pc.Run(pc =>
+            {
+                string game = Game(pc), cafe = pc.Dir("cafe");
+                pc.Script(cafe + "/pcwc.exe");
+                pc.Exe("[Env]\n[스타크래프트]\nPath=" + game + "\n");
+                Registry.SetValue(CDGame, "szDir", cafe);
+                Registry.SetValue(CDGame, "szFile", "pcwc.exe");
+                Registry.SetValue(@"HKEY_CURRENT_USER\Software\JalbeRix\PCWise\CKEY", "AutoKey", "01000");
+                Ui.Click(Open(), "cmdRun");
+                Assert.Equal(new[] { "pcwc.exe|" + cafe + "|/Star" }, pc.Settle());
+            }, Keys);
+        }
+
+        [Fact]
         public void Run2StartsStarEdit()
         {
             Pc.Run(pc =>

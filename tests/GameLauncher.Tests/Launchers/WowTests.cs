@@ -33,7 +33,7 @@ namespace GameLanucher.Tests
         }
 
         [Fact]
-        public void AddonResetAsksThenEmptiesInterfaceWtfAndFonts()
+        public void AddonResetAsksThenEmptiesInterfaceWtfAndFontsAndAsksNothingWithoutAGameFolder()
         {
             Pc.Run(pc =>
             {
@@ -51,6 +51,10 @@ namespace GameLanucher.Tests
                 Assert.Equal(2, shown.Length);
                 Assert.Contains("초기화 완료", shown[1]);
                 Assert.All(folders, f => Assert.Empty(Directory.GetFileSystemEntries(game + "/" + f)));
+
+                // No game folder found: the paths would be at the drive's root.
+                pc.Exe("[Env]\n");
+                Assert.Empty(Ui.Answer(DialogResult.Cancel, () => Ui.Click(Ui.Open<frmWow>(), "cmdFolder1")));
             });
         }
 
