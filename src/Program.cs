@@ -1,4 +1,3 @@
-using GameLanucher;
 using System;
 using System.Windows.Forms;
 
@@ -29,7 +28,7 @@ namespace GameLanucher
 			// GameUrl.ini is not checked for existence here.
 			if (fileInfo.Exists)
 			{
-				IntPtr left = IntPtr.Zero;
+				IntPtr hWnd = IntPtr.Zero;
 				string Url_Path = Application.StartupPath + "\\GameUrl.ini";
 				// Settings are loaded before any switch is examined. This happens even when an
 				// existing window is only handed over and no form is created.
@@ -41,12 +40,12 @@ namespace GameLanucher
 					// FindWindow with a null class matches any top-level window whose caption
 					// equals this text exactly. Detection rests entirely on that caption. A
 					// launcher showing a different title is not found, and a second one opens.
-					left = clsMain.FindWindow(null, "월드 오브 워크래프트 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "월드 오브 워크래프트 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
 						// The running instance gets the handle. This process then ends without
 						// opening its own form.
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -56,10 +55,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/arche"))
 				{
-					left = clsMain.FindWindow(null, "아키에이지 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "아키에이지 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -68,10 +67,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/ar2"))
 				{
-					left = clsMain.FindWindow(null, "아크로드2 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "아크로드2 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -80,10 +79,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/yg2"))
 				{
-					left = clsMain.FindWindow(null, "열혈강호2 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "열혈강호2 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -92,10 +91,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/ma9r"))
 				{
-					left = clsMain.FindWindow(null, "마구더리얼 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "마구더리얼 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -104,10 +103,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/fifa3"))
 				{
-					left = clsMain.FindWindow(null, "피파온라인3 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "피파온라인3 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -116,10 +115,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/rohan"))
 				{
-					left = clsMain.FindWindow(null, "로한 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "로한 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -128,10 +127,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/aion"))
 				{
-					left = clsMain.FindWindow(null, "아이온 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "아이온 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -140,10 +139,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/bns"))
 				{
-					left = clsMain.FindWindow(null, "블레이드 & 소울 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "블레이드 & 소울 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -152,10 +151,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/dia3"))
 				{
-					left = clsMain.FindWindow(null, "Diablo III 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "Diablo III 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -164,10 +163,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/lin"))
 				{
-					left = clsMain.FindWindow(null, "리니지 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "리니지 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -176,10 +175,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/lin2"))
 				{
-					left = clsMain.FindWindow(null, "리니지II 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "리니지II 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -188,10 +187,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/s_fo"))
 				{
-					left = clsMain.FindWindow(null, "스페셜포스 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "스페셜포스 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -200,10 +199,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/maple"))
 				{
-					left = clsMain.FindWindow(null, "메이플스토리 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "메이플스토리 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -212,10 +211,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/sudden"))
 				{
-					left = clsMain.FindWindow(null, "서든어택 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "서든어택 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -224,10 +223,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/auditon"))
 				{
-					left = clsMain.FindWindow(null, "오디션 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "오디션 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -236,10 +235,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/ava"))
 				{
-					left = clsMain.FindWindow(null, "아바(A.V.A) 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "아바(A.V.A) 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -248,10 +247,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/counter"))
 				{
-					left = clsMain.FindWindow(null, "카운터 스트라이크 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "카운터 스트라이크 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -260,10 +259,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/tera"))
 				{
-					left = clsMain.FindWindow(null, "테라 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "테라 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -272,10 +271,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/dnf"))
 				{
-					left = clsMain.FindWindow(null, "던전 앤 파이터 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "던전 앤 파이터 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -284,10 +283,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/lol"))
 				{
-					left = clsMain.FindWindow(null, "리그 오브 레전드 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "리그 오브 레전드 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -296,10 +295,10 @@ namespace GameLanucher
 				}
 				else if (Arguments[0].ToLower().Equals("/war3"))
 				{
-					left = clsMain.FindWindow(null, "Warcraft III 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "Warcraft III 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}
@@ -310,10 +309,10 @@ namespace GameLanucher
 				{
 					if (Arguments[0].ToLower().Equals("/cyphers"))
 					{
-						left = clsMain.FindWindow(null, "사이퍼즈 실행기");
-						if (left != IntPtr.Zero)
+						hWnd = clsMain.FindWindow(null, "사이퍼즈 실행기");
+						if (hWnd != IntPtr.Zero)
 						{
-							clsMain.AppRun(left);
+							clsMain.AppRun(hWnd);
 							Application.Exit();
 							return;
 						}
@@ -322,10 +321,10 @@ namespace GameLanucher
 					}
 					else if (Arguments[0].ToLower().Equals("/board"))
 					{
-						left = clsMain.FindWindow(null, "보드게임 실행기");
-						if (left != IntPtr.Zero)
+						hWnd = clsMain.FindWindow(null, "보드게임 실행기");
+						if (hWnd != IntPtr.Zero)
 						{
-							clsMain.AppRun(left);
+							clsMain.AppRun(hWnd);
 							Application.Exit();
 							return;
 						}
@@ -334,10 +333,10 @@ namespace GameLanucher
 					}
 					else if (Arguments[0].ToLower().Equals("/web"))
 					{
-						left = clsMain.FindWindow(null, "웹게임 실행기");
-						if (left != IntPtr.Zero)
+						hWnd = clsMain.FindWindow(null, "웹게임 실행기");
+						if (hWnd != IntPtr.Zero)
 						{
-							clsMain.AppRun(left);
+							clsMain.AppRun(hWnd);
 							Application.Exit();
 						}
 						else
@@ -351,10 +350,10 @@ namespace GameLanucher
 				}
 				else
 				{
-					left = clsMain.FindWindow(null, "Starcraft 실행기");
-					if (left != IntPtr.Zero)
+					hWnd = clsMain.FindWindow(null, "Starcraft 실행기");
+					if (hWnd != IntPtr.Zero)
 					{
-						clsMain.AppRun(left);
+						clsMain.AppRun(hWnd);
 						Application.Exit();
 						return;
 					}

@@ -81,11 +81,10 @@ class clsIni
     {
         try
         {
-            String file = fileName;
             StringBuilder spacename = new StringBuilder(255);
             // "error" is the not-found marker, so a value that really is "error" also gives
             // Default.
-            GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, file);
+            GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, fileName);
             if (spacename.ToString() == "error")
             {
                 return Default;
@@ -111,9 +110,8 @@ class clsIni
 	/// <returns></returns>
 	public static Boolean ReadBool(string fileName, string IpAppName, string IpKeyName)
 	{
-		String file = fileName;
 		StringBuilder spacename = new StringBuilder(255);
-		GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, file);
+		GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, fileName);
 		// The comparison is case-sensitive: only "True" or "1" is true, while "true", "yes" or a
 		// missing key give false.
 		if (spacename.ToString() == "True" || spacename.ToString() == "1")
@@ -133,9 +131,8 @@ class clsIni
 	/// <returns></returns>
     public static string ReadString(string fileName, string IpAppName, string IpKeyName, string Default)
 	{
-		String file = fileName;
 		StringBuilder spacename = new StringBuilder(255);
-		GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, file);
+		GetPrivateProfileString(IpAppName, IpKeyName, "error", spacename, 255, fileName);
 		if (spacename.ToString() == "error")
 		{
 			return Default;
@@ -157,11 +154,10 @@ class clsIni
 	{
 		try
 		{
-			String file = fileName;
 			StringBuilder spacename = new StringBuilder(255);
 			// A missing key or file gives "", which callers test with Length to tell unset from
 			// set.
-			GetPrivateProfileString(IpAppName, IpKeyName, "", spacename, 255, file);
+			GetPrivateProfileString(IpAppName, IpKeyName, "", spacename, 255, fileName);
 			return spacename.ToString();
 		}
 		catch
@@ -180,8 +176,7 @@ class clsIni
 	/// <returns></returns>
 	public static bool setIni(string fileName, string IpAppName, string IpKeyName, string IpValue)
 	{
-		String file = fileName;
-		return clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, file);
+		return clsIni.WritePrivateProfileString(IpAppName, IpKeyName, IpValue, fileName);
 	}
 
     /// <summary>
@@ -207,14 +202,13 @@ class clsIni
 	/// <returns></returns>
     public static ArrayList getSectionLst(string fileName)
     {
-        String file = fileName;
         ArrayList SectionLst = new ArrayList();
 
         try
         {
             // Reads with the system ANSI code page. A missing or unreadable file returns whatever
             // was collected so far.
-            using (StreamReader sr = new StreamReader(file, System.Text.Encoding.Default))
+            using (StreamReader sr = new StreamReader(fileName, System.Text.Encoding.Default))
             {
                 String line;
                 while ((line = sr.ReadLine()) != null)

@@ -108,13 +108,13 @@ class clsMain
 
 
     /// <summary>
-    /// Raises the window to the top, shows it normally (1 is SW_SHOWNORMAL), then gives it focus.
+    /// Raises the window to the top, shows it normally, then gives it focus.
     /// ShowWindowAsync only posts the request, so a busy target window does not block this call.
     /// </summary>
     public static void AppRun(IntPtr wHandle)
     {
         BringWindowToTop(wHandle);
-        ShowWindowAsync(wHandle, 1);
+        ShowWindowAsync(wHandle, (short)ShowCommands.SW_SHOWNORMAL);
         SetForegroundWindow(wHandle);
     }
 
@@ -344,11 +344,11 @@ class clsMain
     {
         try
         {
-            // Matches the top-level window titled exactly "Game List" and hides it (0 is SW_HIDE).
+            // Matches the top-level window titled exactly "Game List" and hides it.
             // Does nothing if no such window exists.
             IntPtr hWnd = FindWindow(null, "Game List");
             if (hWnd == IntPtr.Zero) return;
-            ShowWindow(hWnd, 0);
+            ShowWindow(hWnd, (int)ShowCommands.SW_HIDE);
          }
         catch { }
     }
@@ -450,26 +450,25 @@ class clsMain
     /// <param name="s"></param>
     public static void AppExecuteEtc(int s)
     {
-        // Index order is 0 GameTalk, 1 NCTalk, 2 TalkOn, 3 VoiceTalk, 4 GameGrabber, 5 FastPing.
-        // Any other value does nothing.
+        // s is an etcAppType value. Any other value does nothing.
         switch (s)
         {
-            case 0:
+            case (int)etcAppType.eGTALK:
                 AppExecute(m_GTalk, GTalk, m_GTalkUrl, "", true);
                 break;
-            case 1:
+            case (int)etcAppType.eNTALK:
                 AppExecute(m_NTalk, NTalk, m_NTalkUrl, "", true);
                 break;
-            case 2:
+            case (int)etcAppType.eTTALK:
                 AppExecute(m_TTalk, TTalk, m_TTalkUrl, "", true);
                 break;
-            case 3:
+            case (int)etcAppType.eVTALK:
                 AppExecute(m_VTalk, VTalk, m_VTalkUrl, "", true);
                 break;
-            case 4:
+            case (int)etcAppType.eGRABBER:
                 AppExecute(m_GGrab, GGrab, m_GGrabUrl, "", true);
                 break;
-            case 5:
+            case (int)etcAppType.eFPING:
                 AppExecute(m_FPing, FPing, m_FPingUrl, "", true);
                 break;
         }
