@@ -330,10 +330,10 @@ namespace GameLanucher
         {
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
-            // Starts a window drag. 0xA1 is WM_NCLBUTTONDOWN and 2 is HTCAPTION, so Windows treats
-            // the press as a grab of a title bar, which this borderless form does not have. Mouse
+            // Starts a window drag. WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the press
+            // as a grab of a title bar, which this borderless form does not have. Mouse
             // capture is released first so the system move loop can take the mouse.
-            clsMain.SendMessage(this.Handle, 0xA1, 2, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
         #region "버튼이미지처리"
         private void cmdExit_MouseEnter(System.Object sender, System.EventArgs e)

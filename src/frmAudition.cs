@@ -641,11 +641,11 @@ namespace GameLanucher
         {
 			if (e.Button != MouseButtons.Left) return;
 			// The form has no border and so no title bar to drag. Releasing the mouse capture and
-			// then sending WM_NCLBUTTONDOWN (0xA1) with HTCAPTION (2) makes Windows treat the
+			// then sending WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the
 			// press as one on a caption, so the window moves with the mouse while the button is
 			// held.
 			clsMain.ReleaseCapture();
-			clsMain.SendMessage(Handle, 0xa1, 0x2, 0);
+			clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         protected override void Dispose(bool disposing)

@@ -327,7 +327,7 @@ namespace GameLanucher
             // The form has no border or title bar, so the window is moved from this handler.
             // ReleaseCapture must run before SendMessage, because the message only acts on the
             // window once no control holds the mouse.
-            clsMain.SendMessage(Handle, 161, 2, 0);
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace GameLanucher {
             // Runs on a move over the form's own surface, not over the browser or picture boxes,
             // so the window can be dragged only from the uncovered margins.
             clsMain.ReleaseCapture();
-            clsMain.SendMessage(Handle, 161, 2, 0);
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         // 닫기

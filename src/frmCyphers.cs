@@ -381,8 +381,8 @@ namespace GameLanucher
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
             // ReleaseCapture followed by the Win32 non-client left-button-down on the caption
-            // (0xA1, 0x2) lets Windows move this borderless form as if its title bar were dragged.
-            clsMain.SendMessage(this.Handle, 0xA1, 0x2, 0);
+            // lets Windows move this borderless form as if its title bar were dragged.
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         /// <summary>

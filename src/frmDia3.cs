@@ -528,7 +528,7 @@ namespace GameLanucher
 			// The mouse capture is released first so the system can take over the drag. With no
 			// border, this is the only way to move the window.
 			clsMain.ReleaseCapture();
-			clsMain.SendMessage(this.Handle, 161,2,0);    // 폼 이동
+			clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);    // 폼 이동
 		}
 		#endregion
 

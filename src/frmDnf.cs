@@ -723,7 +723,7 @@ namespace GameLanucher
             // Capture must be released before the caption message is sent. Otherwise the form
             // keeps the mouse and the system never starts its own window drag.
             clsMain.ReleaseCapture();
-            clsMain.SendMessage(this.Handle, 161, 2, 0);     // WM_NCLBUTTONDOWN, HTCAPTION
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
 
         }
 

@@ -309,10 +309,9 @@ namespace GameLanucher
         {
             if (eventArgs.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
-            // 0xA1 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. After releasing the mouse capture, this
-            // makes Windows treat the press as a title-bar drag, so the borderless form can be
-            // moved.
-            clsMain.SendMessage(Handle, 0xA1, 2, 0);
+            // After releasing the mouse capture, WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat
+            // the press as a title-bar drag, so the borderless form can be moved.
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(System.Object eventSender, System.EventArgs eventArgs)

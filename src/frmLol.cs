@@ -435,7 +435,7 @@ namespace GameLanucher
             // press on the title bar (0x00A1 with 0x0002); Windows then drags the window.
             // ReleaseCapture must come first, or the form keeps the mouse and the drag never
             // starts.
-            clsMain.SendMessage(this.Handle, 0x00A1, 0x0002, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)

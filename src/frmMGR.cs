@@ -613,10 +613,10 @@ namespace GameLanucher
     {
       if (e.Button != MouseButtons.Left) return;
       clsMain.ReleaseCapture();
-      // 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. This makes Windows treat the mouse as grabbing
+      // WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the mouse as grabbing
       // the title bar, so the borderless form can be dragged. ReleaseCapture must come first, or
       // the form would keep the mouse capture and the move would not start.
-      clsMain.SendMessage(Handle, 161, 2, 0);
+      clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
     }
 
     /// <summary>

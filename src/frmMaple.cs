@@ -327,9 +327,9 @@ namespace GameLanucher
             // The mouse capture must be released first, or the form keeps the mouse and the system
             // never starts the drag.
             clsMain.ReleaseCapture();
-            // 161 is WM_NCLBUTTONDOWN and 2 is HTCAPTION. Windows treats the move as a press on a
+            // With WM_NCLBUTTONDOWN and HTCAPTION, Windows treats the move as a press on a
             // title bar and drags the window, because the form has no border to grab.
-            clsMain.SendMessage(this.Handle, 161, 2, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)

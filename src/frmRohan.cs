@@ -302,11 +302,11 @@ namespace GameLanucher
         {
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
-            // The form has no border, so this is what lets the user drag it. 0xA1 is the Win32
-            // non-client left-button-down message and 2 is the caption hit-test code, so Windows
+            // The form has no border, so this is what lets the user drag it. With the Win32
+            // non-client left-button-down message and the caption hit-test code, Windows
             // moves the window as if its title bar were being dragged. ReleaseCapture must come
             // first, otherwise the form keeps the mouse and the move loop does not start.
-            clsMain.SendMessage(this.Handle, 0xA1, 2, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
         private void cmdExit_MouseEnter(object sender, EventArgs e)
         {

@@ -281,10 +281,7 @@ namespace GameLanucher
         private void frmSf_MouseMove(object sender, MouseEventArgs e) {
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
-            // These are the Win32 values for WM_NCLBUTTONDOWN (0xA1) and HTCAPTION.
-            const int WM_NCLBUTTONDOWN = 161;
-            const int HTCAPTION = 2;
-            clsMain.SendMessage(Handle, WM_NCLBUTTONDOWN, HTCAPTION, 0);
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         /// <summary>

@@ -30,9 +30,6 @@ namespace GameLanucher
         private static bool regChk = false;
         private static bool atc = false;
 
-        private const int WM_NCLBUTTONDOWN = 0xA1;
-        private const int HT_CAPTION = 0x2;
-
         /// <summary>
         /// The fallback install folders are checked in this order, after the ini and registry.
         /// </summary>
@@ -312,7 +309,7 @@ namespace GameLanucher
 
         /// <summary>
         /// This handler is wired to this form's MouseMove despite its name. The form has no border,
-        /// so releasing capture and sending WM_NCLBUTTONDOWN with HT_CAPTION makes Windows drag the
+        /// so releasing capture and sending WM_NCLBUTTONDOWN with HTCAPTION makes Windows drag the
         /// window as if by its title bar. It acts on a move over the form's background while the
         /// left button is held.
         /// </summary>
@@ -320,7 +317,7 @@ namespace GameLanucher
         {
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
-            clsMain.SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+            clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdRun_Click(object sender, EventArgs e)

@@ -830,7 +830,7 @@ namespace GameLanucher
 			// WM_NCLBUTTONDOWN with HTCAPTION makes Windows treat the press as a grab on a title
 			// bar, so the borderless form can be dragged. ReleaseCapture must come first, or the
 			// form keeps the mouse and the drag never starts.
-			clsMain.SendMessage(this.Handle, 0xA1, 2, 0);
+			clsMain.SendMessage(this.Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
 		}
 
 		private void cmdFolder3_Click(object sender, System.EventArgs e)

@@ -668,7 +668,7 @@ namespace GameLanucher
             // The form has no border, so this handler is what lets it be dragged. It fires only
             // while the pointer is over the form's own surface, not over the buttons or the
             // banner, which handle their own mouse events.
-            clsMain.SendMessage(Handle, 161, 2, 0);
+            clsMain.SendMessage(Handle, clsMain.WM_NCLBUTTONDOWN, clsMain.HTCAPTION, 0);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)
