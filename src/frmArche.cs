@@ -302,29 +302,28 @@ namespace GameLanucher
         }
         private void cmdGTalk_Click(System.Object sender, System.EventArgs e)
         {
-            // The numbers 0 to 5 passed to AppExecuteEtc select the helper tool. Each button keeps
-            // its own fixed index, so they must stay in step with clsMain.
-            clsMain.AppExecuteEtc(0);
+            // Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
         private void cmdNTalk_Click(System.Object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
         private void cmdTTalk_Click(System.Object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
         private void cmdVTalk_Click(System.Object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
         private void cmdGrabber_Click(System.Object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
         private void cmdFPing_Click(System.Object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
         private void frmArche_MouseMove(object sender, MouseEventArgs e)
         {

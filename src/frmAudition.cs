@@ -428,40 +428,39 @@ namespace GameLanucher
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
             // 지톡
-			clsMain.AppExecuteEtc(0);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         /// <summary>
-        /// Each tool button passes a fixed index to AppExecuteEtc, and that index alone decides
-        /// what is started.
+        /// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
         /// </summary>
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
             // 네이트온
-			clsMain.AppExecuteEtc(1);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
             // 닷톡(구. 트위즌)
-			clsMain.AppExecuteEtc(2);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
             // 닷톡(신. V통합 툴바)
-			clsMain.AppExecuteEtc(3);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
             // 그래버
-			clsMain.AppExecuteEtc(4);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-			clsMain.AppExecuteEtc(5);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         private void cmdExit_MouseEnter(object sender, EventArgs e)

@@ -35,22 +35,22 @@ namespace GameLanucher {
 
         // 게임 톡
         private void cmdGTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         // 낚시 톡
         private void cmdNTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         // 훈장 톡
         private void cmdTTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         // 보드 톡
         private void cmdVTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         // 낚시 톡

@@ -342,37 +342,36 @@ namespace GameLanucher
         }
 
         /// <summary>
-        /// The index picks the helper tool inside clsMain. Here NTalk=1, TTalk=2, VTalk=3,
-        /// Grabber=4 and FPing=5, so the order must match AppExecuteEtc.
+        /// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
         /// </summary>
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         //Form 마우스 이동

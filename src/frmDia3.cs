@@ -492,34 +492,33 @@ namespace GameLanucher
 
 		private void cmdGTalk_Click(object sender, System.EventArgs e)
 		{			
-			// The number picks the tool inside clsMain.AppExecuteEtc. The handlers here use 0
-			// through 5, so renumbering must match that method.
-			clsMain.AppExecuteEtc(0);
+			// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
 		}
 
 		private void cmdNTalk_Click(object sender, System.EventArgs e)
 		{
-			clsMain.AppExecuteEtc(1);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
 		}
 
 		private void cmdTTalk_Click(object sender, System.EventArgs e)
 		{			
-			clsMain.AppExecuteEtc(2);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
 		}
 
 		private void cmdVTalk_Click(object sender, System.EventArgs e)
 		{
-			clsMain.AppExecuteEtc(3);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
 		}
 
 		private void cmdGrabber_Click(object sender, System.EventArgs e)
 		{
-			clsMain.AppExecuteEtc(4);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
 		}
 
 		private void cmdFPing_Click(object sender, System.EventArgs e)
 		{
-			clsMain.AppExecuteEtc(5);
+			clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
 		}
 
 		private void frmDia3_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)

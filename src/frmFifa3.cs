@@ -277,32 +277,32 @@ namespace GameLanucher
 
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         private void cmdSite1_Click(object sender, EventArgs e)

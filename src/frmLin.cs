@@ -275,34 +275,33 @@ namespace GameLanucher
 
         private void cmdGTalk_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            // Each tool button passes a fixed index from 0 to 5. What each index starts is decided
-            // inside clsMain.AppExecuteEtc, so these numbers must stay matched to it.
-            clsMain.AppExecuteEtc(0);            
+            // Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);            
         }
 
         private void cmdNTalk_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(System.Object eventSender, System.EventArgs eventArgs)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         private void frmLin_MouseMove(System.Object eventSender, System.Windows.Forms.MouseEventArgs eventArgs)

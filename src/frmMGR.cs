@@ -571,12 +571,12 @@ namespace GameLanucher
 
     private void cmdGrabber_Click(object sender, EventArgs e)
     {
-      clsMain.AppExecuteEtc(4);
+      clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
     }
 
     private void cmdFPing_Click(object sender, EventArgs e)
     {
-      clsMain.AppExecuteEtc(5);
+      clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
     }
 
     private void cmdSite1_Click(object sender, EventArgs e)

@@ -284,36 +284,35 @@ namespace GameLanucher
 
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(0);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(1);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(2);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(3);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(4);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         /// <summary>
-        /// Each helper button passes its own fixed index to AppExecuteEtc. These indices must stay
-        /// in step with that method.
+        /// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
         /// </summary>
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-            GameLanucher.clsMain.AppExecuteEtc(5);
+            GameLanucher.clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         private void cmdExit_Click(object sender, EventArgs e)

@@ -245,31 +245,30 @@ namespace GameLanucher
         }
 
         private void cmdGTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         /// <summary>
-        /// Each helper button passes a fixed index to AppExecuteEtc: 1 NTalk, 2 TTalk, 3 VTalk, 4
-        /// Grabber, 5 FPing. Reordering these numbers swaps which helper each button starts.
+        /// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
         /// </summary>
         private void cmdNTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e) {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         /// <summary>

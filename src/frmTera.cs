@@ -352,51 +352,50 @@ namespace GameLanucher
         }
 
         /// <summary>
-        /// The helper buttons differ only in the index passed here, from 0 to 5. Changing the
-        /// number changes which helper runs.
+        /// Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
         /// </summary>
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
             //GTalk
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
 
         }
 
         /// <summary>
-        /// Index 1; see cmdGTalk_Click for how the helper buttons are told apart.
+        /// See cmdGTalk_Click for how the helper buttons are told apart.
         /// </summary>
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
             //NTalk
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
  
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
             //TTalk
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
 
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
             //VTalk
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
 
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
             //Grabber
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
 
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
             //FPing
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
 
         }
 

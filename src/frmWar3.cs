@@ -452,34 +452,33 @@ namespace GameLanucher
        
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
-           // The argument selects which tool clsMain starts; the six chat and utility buttons use
-           // indices 0 to 5.
-           clsMain.AppExecuteEtc(0);
+           // Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
+           clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         private void cmdNTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(1);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
 

@@ -599,34 +599,33 @@ namespace GameLanucher
 
         private void cmdGTalk_Click(object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(0);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
         private void cmdNTalk_Click(object sender, System.EventArgs e)
         {
-            // Each helper button passes a fixed index to clsMain.AppExecuteEtc: NTalk 1, TTalk 2,
-            // VTalk 3, Grabber 4, FPing 5. Changing these values changes which tool opens.
-            clsMain.AppExecuteEtc(1);
+            // Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eNTALK);
         }
 
         private void cmdTTalk_Click(object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(2);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eTTALK);
         }
 
         private void cmdVTalk_Click(object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(3);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eVTALK);
         }
 
         private void cmdGrabber_Click(object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(4);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGRABBER);
         }
 
         private void cmdFPing_Click(object sender, System.EventArgs e)
         {
-            clsMain.AppExecuteEtc(5);
+            clsMain.AppExecuteEtc((int)clsMain.etcAppType.eFPING);
         }
 
         private void cmdSite1_Click(object sender, System.EventArgs e)
