@@ -346,8 +346,8 @@ namespace GameLanucher
       Name = "frmMGR";
       StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       Text = "마구더리얼 실행기";
-      Load += new System.EventHandler(frmYG2_Load);
-      MouseMove += new System.Windows.Forms.MouseEventHandler(frmYG2_MouseMove);
+      Load += new System.EventHandler(frmMGR_Load);
+      MouseMove += new System.Windows.Forms.MouseEventHandler(frmMGR_MouseMove);
       ((System.ComponentModel.ISupportInitialize)(cmdVTalk)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(cmdTTalk)).EndInit();
       ((System.ComponentModel.ISupportInitialize)(cmdNTalk)).EndInit();
@@ -366,10 +366,10 @@ namespace GameLanucher
       PerformLayout();
     }
 
-    private void frmYG2_Load(object sender, EventArgs e)
+    private void frmMGR_Load(object sender, EventArgs e)
     {
       ShowInTaskbar = false;
-      BackgroundImage = (Image)Resources.ma9r_bg;
+      BackgroundImage = Resources.ma9r_bg;
       CenterToScreen();
       // The game folder is found in this order: the GameExe.ini path, then the registry DestDir,
       // then the fixed drive list. If none exists, ExePath stays empty.
@@ -377,11 +377,11 @@ namespace GameLanucher
       if (!clsMain.isDirectory(ExePath))
       {
         ExePath = string.Empty;
-        string valueHklm = clsRegistry.GetValueHKLM("SOFTWARE\\Netmarble\\NetmarbleMa9TheReal", "DestDir", "");
+        string destDir = clsRegistry.GetValueHKLM("SOFTWARE\\Netmarble\\NetmarbleMa9TheReal", "DestDir", "");
         // The registry value is used only if it names an existing folder, so a stale entry falls
         // through to the drive list.
-        if (valueHklm.Length > 0 && clsMain.isDirectory(valueHklm))
-          ExePath = clsMain.PathCheck(valueHklm);
+        if (destDir.Length > 0 && clsMain.isDirectory(destDir))
+          ExePath = clsMain.PathCheck(destDir);
         if (ExePath == string.Empty)
         {
           foreach (string path in Path)
@@ -394,27 +394,27 @@ namespace GameLanucher
           }
         }
       }
-      string ini1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site1");
-      if (ini1.Length > 0)
-        m_site1 = ini1;
-      string ini2 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site2");
-      if (ini2.Length > 0)
-        m_site2 = ini2;
-      string ini3 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site3");
-      if (ini3.Length > 0)
-        m_site3 = ini3;
+      string site1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site1");
+      if (site1.Length > 0)
+        m_site1 = site1;
+      string site2 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site2");
+      if (site2.Length > 0)
+        m_site2 = site2;
+      string site3 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site3");
+      if (site3.Length > 0)
+        m_site3 = site3;
       // The game section takes precedence. The ENV section is read only when the game section has
       // no Site4 value.
-      string ini4_1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site4");
-      if (ini4_1.Length > 0)
+      string site4 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site4");
+      if (site4.Length > 0)
       {
-        m_site4 = ini4_1;
-        string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Image4");
-        if (ini.Length > 0)
+        m_site4 = site4;
+        string imageName = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Image4");
+        if (imageName.Length > 0)
         {
           // For example, Image4=foo loads image\foo_off.PNG and image\foo_on.PNG from the launcher
           // folder.
-          string path = Application.StartupPath + "\\image\\" + ini;
+          string path = Application.StartupPath + "\\image\\" + imageName;
           // The "_off" image is required to show the button. m_site4 is set even when no image
           // loads, but the button then stays hidden.
           if (clsMain.isFile(path + "_off.PNG"))
@@ -431,14 +431,14 @@ namespace GameLanucher
       }
       else
       {
-        string ini4_2 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site4");
-        if (ini4_2.Length > 0)
+        string envSite4 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site4");
+        if (envSite4.Length > 0)
         {
-          m_site4 = ini4_2;
-          string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
-          if (ini.Length > 0)
+          m_site4 = envSite4;
+          string imageName = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
+          if (imageName.Length > 0)
           {
-            string path = Application.StartupPath + "\\image\\" + ini;
+            string path = Application.StartupPath + "\\image\\" + imageName;
             if (clsMain.isFile(path + "_off.PNG"))
             {
               clsMain.m_img4_off = new Bitmap(path + "_off.PNG", true);
@@ -450,27 +450,27 @@ namespace GameLanucher
             {
               // Only the ENV section falls back to a "ma9r_" prefixed file name. The game section
               // has no such fallback.
-              string str = Application.StartupPath + "\\image\\ma9r_" + ini;
-              if (clsMain.isFile(str + "_off.PNG"))
+              string prefixedPath = Application.StartupPath + "\\image\\ma9r_" + imageName;
+              if (clsMain.isFile(prefixedPath + "_off.PNG"))
               {
-                clsMain.m_img4_off = new Bitmap(str + "_off.PNG", true);
+                clsMain.m_img4_off = new Bitmap(prefixedPath + "_off.PNG", true);
                 cmdSite4.Image = clsMain.m_img4_off;
                 cmdSite4.Visible = true;
-                clsMain.m_img4_on = !clsMain.isFile(str + "_on.PNG") ? clsMain.m_img4_off : new Bitmap(str + "_on.PNG", true);
+                clsMain.m_img4_on = !clsMain.isFile(prefixedPath + "_on.PNG") ? clsMain.m_img4_off : new Bitmap(prefixedPath + "_on.PNG", true);
               }
             }
           }
         }
       }
       // Site5 follows the same lookup and image rules as Site4.
-      string ini5_1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site5");
-      if (ini5_1.Length > 0)
+      string site5 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Site5");
+      if (site5.Length > 0)
       {
-        m_site5 = ini5_1;
-        string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Image5");
-        if (ini.Length > 0)
+        m_site5 = site5;
+        string imageName = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Image5");
+        if (imageName.Length > 0)
         {
-          string path = Application.StartupPath + "\\image\\" + ini;
+          string path = Application.StartupPath + "\\image\\" + imageName;
           if (clsMain.isFile(path + "_off.PNG"))
           {
             clsMain.m_img5_off = new Bitmap(path + "_off.PNG", true);
@@ -482,14 +482,14 @@ namespace GameLanucher
       }
       else
       {
-        string ini5_2 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site5");
-        if (ini5_2.Length > 0)
+        string envSite5 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site5");
+        if (envSite5.Length > 0)
         {
-          m_site5 = ini5_2;
-          string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
-          if (ini.Length > 0)
+          m_site5 = envSite5;
+          string imageName = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
+          if (imageName.Length > 0)
           {
-            string path = Application.StartupPath + "\\image\\" + ini;
+            string path = Application.StartupPath + "\\image\\" + imageName;
             if (clsMain.isFile(path + "_off.PNG"))
             {
               clsMain.m_img5_off = new Bitmap(path + "_off.PNG", true);
@@ -499,13 +499,13 @@ namespace GameLanucher
             }
             else
             {
-              string str = Application.StartupPath + "\\image\\ma9r_" + ini;
-              if (clsMain.isFile(str + "_off.PNG"))
+              string prefixedPath = Application.StartupPath + "\\image\\ma9r_" + imageName;
+              if (clsMain.isFile(prefixedPath + "_off.PNG"))
               {
-                clsMain.m_img5_off = new Bitmap(str + "_off.PNG", true);
+                clsMain.m_img5_off = new Bitmap(prefixedPath + "_off.PNG", true);
                 cmdSite5.Image = clsMain.m_img5_off;
                 cmdSite5.Visible = true;
-                clsMain.m_img5_on = !clsMain.isFile(str + "_on.PNG") ? clsMain.m_img5_off : new Bitmap(str + "_on.PNG", true);
+                clsMain.m_img5_on = !clsMain.isFile(prefixedPath + "_on.PNG") ? clsMain.m_img5_off : new Bitmap(prefixedPath + "_on.PNG", true);
               }
             }
           }
@@ -517,11 +517,11 @@ namespace GameLanucher
 
     private void cmdRun_Click(object sender, EventArgs e)
     {
-      string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Start");
-      if (ini.Length == 0)
-        ini = "http://nrd.netmarble.net/201304100087.tr";
+      string url = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Start");
+      if (url.Length == 0)
+        url = "http://nrd.netmarble.net/201304100087.tr";
       // The game starts through its web start link, not by running an exe from ExePath.
-      clsMain.AppExecute(ini, "", "", "", false);
+      clsMain.AppExecute(url, "", "", "", false);
       clsMain.ChkVisible();
       // The launcher closes as soon as the start link is handed off. ChkVisible runs before the
       // exit.
@@ -539,34 +539,34 @@ namespace GameLanucher
 
     private void cmdGTalk_Click(object sender, EventArgs e)
     {
-      string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok1");
-      if (ini.Length == 0)
-        ini = "http://nrd.netmarble.net/201304100089.tr";
-      clsMain.AppExecute(ini, "", "", "", false);
+      string url = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok1");
+      if (url.Length == 0)
+        url = "http://nrd.netmarble.net/201304100089.tr";
+      clsMain.AppExecute(url, "", "", "", false);
     }
 
     private void cmdNTalk_Click(object sender, EventArgs e)
     {
-      string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok2");
-      if (ini.Length == 0)
-        ini = "http://nrd.netmarble.net/201304100091.tr";
-      clsMain.AppExecute(ini, "", "", "", false);
+      string url = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok2");
+      if (url.Length == 0)
+        url = "http://nrd.netmarble.net/201304100091.tr";
+      clsMain.AppExecute(url, "", "", "", false);
     }
 
     private void cmdTTalk_Click(object sender, EventArgs e)
     {
-      string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok3");
-      if (ini.Length == 0)
-        ini = "http://nrd.netmarble.net/201304100093.tr";
-      clsMain.AppExecute(ini, "", "", "", false);
+      string url = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok3");
+      if (url.Length == 0)
+        url = "http://nrd.netmarble.net/201304100093.tr";
+      clsMain.AppExecute(url, "", "", "", false);
     }
 
     private void cmdVTalk_Click(object sender, EventArgs e)
     {
-      string ini = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok4");
-      if (ini.Length == 0)
-        ini = "http://nrd.netmarble.net/201304100094.tr";
-      clsMain.AppExecute(ini, "", "", "", false);
+      string url = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "마구더리얼", "Tok4");
+      if (url.Length == 0)
+        url = "http://nrd.netmarble.net/201304100094.tr";
+      clsMain.AppExecute(url, "", "", "", false);
     }
 
     private void cmdGrabber_Click(object sender, EventArgs e)
@@ -609,7 +609,7 @@ namespace GameLanucher
       Application.Exit();
     }
 
-    private void frmYG2_MouseMove(object sender, MouseEventArgs e)
+    private void frmMGR_MouseMove(object sender, MouseEventArgs e)
     {
       if (e.Button != MouseButtons.Left) return;
       clsMain.ReleaseCapture();
@@ -625,122 +625,122 @@ namespace GameLanucher
     /// </summary>
     private void cmdExit_MouseEnter(object sender, EventArgs e)
     {
-      cmdExit.Image = (Image)Resources.aion_close_on;
+      cmdExit.Image = Resources.aion_close_on;
     }
 
     private void cmdExit_MouseLeave(object sender, EventArgs e)
     {
-      cmdExit.Image = (Image)Resources.aion_close_off;
+      cmdExit.Image = Resources.aion_close_off;
     }
 
     private void cmdRun_MouseEnter(object sender, EventArgs e)
     {
-      cmdRun.Image = (Image)Resources.ma9r_btn01_on;
+      cmdRun.Image = Resources.ma9r_btn01_on;
     }
 
     private void cmdRun_MouseLeave(object sender, EventArgs e)
     {
-      cmdRun.Image = (Image)Resources.ma9r_btn01_off;
+      cmdRun.Image = Resources.ma9r_btn01_off;
     }
 
     private void cmdFolder_MouseEnter(object sender, EventArgs e)
     {
-      cmdFolder.Image = (Image)Resources.ma9r_btn02_on;
+      cmdFolder.Image = Resources.ma9r_btn02_on;
     }
 
     private void cmdFolder_MouseLeave(object sender, EventArgs e)
     {
-      cmdFolder.Image = (Image)Resources.ma9r_btn02_off;
+      cmdFolder.Image = Resources.ma9r_btn02_off;
     }
 
     private void cmdGTalk_MouseEnter(object sender, EventArgs e)
     {
-      cmdGTalk.Image = (Image)Resources.ma9r_tok01_on;
+      cmdGTalk.Image = Resources.ma9r_tok01_on;
     }
 
     private void cmdGTalk_MouseLeave(object sender, EventArgs e)
     {
-      cmdGTalk.Image = (Image)Resources.ma9r_tok01_off;
+      cmdGTalk.Image = Resources.ma9r_tok01_off;
     }
 
     private void cmdNTalk_MouseEnter(object sender, EventArgs e)
     {
-      cmdNTalk.Image = (Image)Resources.ma9r_tok02_on;
+      cmdNTalk.Image = Resources.ma9r_tok02_on;
     }
 
     private void cmdNTalk_MouseLeave(object sender, EventArgs e)
     {
-      cmdNTalk.Image = (Image)Resources.ma9r_tok02_off;
+      cmdNTalk.Image = Resources.ma9r_tok02_off;
     }
 
     private void cmdTTalk_MouseEnter(object sender, EventArgs e)
     {
-      cmdTTalk.Image = (Image)Resources.ma9r_tok03_on;
+      cmdTTalk.Image = Resources.ma9r_tok03_on;
     }
 
     private void cmdTTalk_MouseLeave(object sender, EventArgs e)
     {
-      cmdTTalk.Image = (Image)Resources.ma9r_tok03_off;
+      cmdTTalk.Image = Resources.ma9r_tok03_off;
     }
 
     private void cmdVTalk_MouseEnter(object sender, EventArgs e)
     {
-      cmdVTalk.Image = (Image)Resources.ma9r_tok04_on;
+      cmdVTalk.Image = Resources.ma9r_tok04_on;
     }
 
     private void cmdVTalk_MouseLeave(object sender, EventArgs e)
     {
-      cmdVTalk.Image = (Image)Resources.ma9r_tok04_off;
+      cmdVTalk.Image = Resources.ma9r_tok04_off;
     }
 
     private void cmdGrabber_MouseEnter(object sender, EventArgs e)
     {
-      cmdGrabber.Image = (Image)Resources.ma9r_tok05_on;
+      cmdGrabber.Image = Resources.ma9r_tok05_on;
     }
 
     private void cmdGrabber_MouseLeave(object sender, EventArgs e)
     {
-      cmdGrabber.Image = (Image)Resources.ma9r_tok05_off;
+      cmdGrabber.Image = Resources.ma9r_tok05_off;
     }
 
     private void cmdFPing_MouseEnter(object sender, EventArgs e)
     {
-      cmdFPing.Image = (Image)Resources.fastgo_on;
+      cmdFPing.Image = Resources.fastgo_on;
     }
 
     private void cmdFPing_MouseLeave(object sender, EventArgs e)
     {
-      cmdFPing.Image = (Image)Resources.fastgo_off;
+      cmdFPing.Image = Resources.fastgo_off;
     }
 
     private void cmdSite1_MouseEnter(object sender, EventArgs e)
     {
-      cmdSite1.Image = (Image)Resources.ma9r_btn03_on;
+      cmdSite1.Image = Resources.ma9r_btn03_on;
     }
 
     private void cmdSite1_MouseLeave(object sender, EventArgs e)
     {
-      cmdSite1.Image = (Image)Resources.ma9r_btn03_off;
+      cmdSite1.Image = Resources.ma9r_btn03_off;
     }
 
     private void cmdSite2_MouseEnter(object sender, EventArgs e)
     {
-      cmdSite2.Image = (Image)Resources.ma9r_btn04_on;
+      cmdSite2.Image = Resources.ma9r_btn04_on;
     }
 
     private void cmdSite2_MouseLeave(object sender, EventArgs e)
     {
-      cmdSite2.Image = (Image)Resources.ma9r_btn04_off;
+      cmdSite2.Image = Resources.ma9r_btn04_off;
     }
 
     private void cmdSite3_MouseEnter(object sender, EventArgs e)
     {
-      cmdSite3.Image = (Image)Resources.ma9r_btn05_on;
+      cmdSite3.Image = Resources.ma9r_btn05_on;
     }
 
     private void cmdSite3_MouseLeave(object sender, EventArgs e)
     {
-      cmdSite3.Image = (Image)Resources.ma9r_btn05_off;
+      cmdSite3.Image = Resources.ma9r_btn05_off;
     }
 
     /// <summary>

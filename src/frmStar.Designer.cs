@@ -308,7 +308,7 @@ namespace GameLanucher
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Starcraft 실행기";
             this.Load += new System.EventHandler(this.frmStar_Load);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmWar3_MouseMove);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.frmStar_MouseMove);
             ((System.ComponentModel.ISupportInitialize)(this.cmdVTalk)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmdTTalk)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cmdNTalk)).EndInit();

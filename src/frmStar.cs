@@ -55,7 +55,7 @@ namespace GameLanucher
             ShowInTaskbar = false;
             this.BackgroundImage = Properties.Resources.star_bg;
             CenterToScreen();
-            string wTmp, wEnv;
+            string wTmp, wFile;
             // The DirectDraw compatibility entry is written only when the OS major version is
             // exactly 6. Other versions never get it.
             if (Environment.OSVersion.Version.Major == 6)
@@ -94,13 +94,12 @@ namespace GameLanucher
 
                 if (ExePath == string.Empty)
                 {
-                    // The loop variable shadows the field. this.Path is the candidate array, tried
-                    // from the C drive to the E drive in order.
-                    foreach (string Path in this.Path)
+                    // Path is the candidate array, tried from the C drive to the E drive in order.
+                    foreach (string chkPath in Path)
                     {
-                        if (clsMain.isFile(clsMain.PathCheck(Path) + "\\Starcraft.exe"))
+                        if (clsMain.isFile(clsMain.PathCheck(chkPath) + "\\Starcraft.exe"))
                         {
-                            ExePath = Path;
+                            ExePath = chkPath;
                             break;
                         }
                     }
@@ -118,21 +117,21 @@ namespace GameLanucher
 
             // The client's folder is szDir, combined with szFile.
             wTmp = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szDir", "");
-            wEnv = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szFile", "");
+            wFile = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\CDGame", "szFile", "");
 
-            if (clsMain.isFile(wTmp + "\\" + wEnv))
+            if (clsMain.isFile(wTmp + "\\" + wFile))
             {
-                PwPath = wTmp + "\\" + wEnv;
+                PwPath = wTmp + "\\" + wFile;
                 
                 // File names are compared in lower case, so the registry value may use any case.
-                if (wEnv.ToLower() == "pcwc.exe")
+                if (wFile.ToLower() == "pcwc.exe")
                 {
                     wTmp = clsRegistry.GetValueHKCU("SOFTWARE\\JalbeRix\\PCWise\\CKEY", "AutoKey", "");
                     // The length check keeps Substring in range. Only the second character
                     // decides. For example, "01000" sets atc and "10000" does not.
                     if (wTmp.Length >= 5 && wTmp.Substring(1, 1) == "1") atc = true;
                 }
-                else if (wEnv.ToLower() == "pwclt.exe")
+                else if (wFile.ToLower() == "pwclt.exe")
                 {
                     wTmp = clsRegistry.GetValueHKCU("SOFTWARE\\Leaders\\PC-Wise\\CKEY", "AutoKey", "");
                     if (wTmp.Length >= 5 && wTmp.Substring(1, 1) == "1") atc = true;
@@ -173,18 +172,18 @@ namespace GameLanucher
                 {
                     // Image4 is a base name. For example, Image4=btn loads image\btn_off.PNG and
                     // image\btn_on.PNG.
-                    wEnv = Application.StartupPath + "\\image\\" + wTmp;
+                    wFile = Application.StartupPath + "\\image\\" + wTmp;
 
-                    if (clsMain.isFile(wEnv + "_off.PNG"))
+                    if (clsMain.isFile(wFile + "_off.PNG"))
                     {
-                        clsMain.m_img4_off = new Bitmap(wEnv + "_off.PNG", true);
+                        clsMain.m_img4_off = new Bitmap(wFile + "_off.PNG", true);
                         this.cmdSite4.Image = clsMain.m_img4_off;
                         this.cmdSite4.Visible = true;
 
                         // Without an _on image the off image is reused, so hovering shows no
                         // change.
-                        if (clsMain.isFile(wEnv + "_on.PNG"))
-                            clsMain.m_img4_on = new Bitmap(wEnv + "_on.PNG", true);
+                        if (clsMain.isFile(wFile + "_on.PNG"))
+                            clsMain.m_img4_on = new Bitmap(wFile + "_on.PNG", true);
                         else
                             clsMain.m_img4_on = clsMain.m_img4_off;
                     }
@@ -199,16 +198,16 @@ namespace GameLanucher
                     wTmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
                     if (wTmp.Length > 0)
                     {
-                        wEnv = Application.StartupPath + "\\image\\" + wTmp;
+                        wFile = Application.StartupPath + "\\image\\" + wTmp;
 
-                        if (clsMain.isFile(wEnv + "_off.PNG"))
+                        if (clsMain.isFile(wFile + "_off.PNG"))
                         {
-                            clsMain.m_img4_off = new Bitmap(wEnv + "_off.PNG", true);
+                            clsMain.m_img4_off = new Bitmap(wFile + "_off.PNG", true);
                             this.cmdSite4.Image = clsMain.m_img4_off;
                             this.cmdSite4.Visible = true;
 
-                            if (clsMain.isFile(wEnv + "_on.PNG"))
-                                clsMain.m_img4_on = new Bitmap(wEnv + "_on.PNG", true);
+                            if (clsMain.isFile(wFile + "_on.PNG"))
+                                clsMain.m_img4_on = new Bitmap(wFile + "_on.PNG", true);
                             else
                                 clsMain.m_img4_on = clsMain.m_img4_off;
                         }
@@ -216,16 +215,16 @@ namespace GameLanucher
                         {
                             // Only the ENV section retries with a "star_" prefix. For example,
                             // Image4=btn then tries image\star_btn_off.PNG.
-                            wEnv = Application.StartupPath + "\\image\\star_" + wTmp;
+                            wFile = Application.StartupPath + "\\image\\star_" + wTmp;
 
-                            if (clsMain.isFile(wEnv + "_off.PNG"))
+                            if (clsMain.isFile(wFile + "_off.PNG"))
                             {
-                                clsMain.m_img4_off = new Bitmap(wEnv + "_off.PNG", true);
+                                clsMain.m_img4_off = new Bitmap(wFile + "_off.PNG", true);
                                 this.cmdSite4.Image = clsMain.m_img4_off;
                                 this.cmdSite4.Visible = true;
 
-                                if (clsMain.isFile(wEnv + "_on.PNG"))
-                                    clsMain.m_img4_on = new Bitmap(wEnv + "_on.PNG", true);
+                                if (clsMain.isFile(wFile + "_on.PNG"))
+                                    clsMain.m_img4_on = new Bitmap(wFile + "_on.PNG", true);
                                 else
                                     clsMain.m_img4_on = clsMain.m_img4_off;
                             }
@@ -243,16 +242,16 @@ namespace GameLanucher
                 wTmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "스타크래프트", "Image5");
                 if (wTmp.Length > 0)
                 {
-                    wEnv = Application.StartupPath + "\\image\\" + wTmp;
+                    wFile = Application.StartupPath + "\\image\\" + wTmp;
 
-                    if (clsMain.isFile(wEnv + "_off.PNG"))
+                    if (clsMain.isFile(wFile + "_off.PNG"))
                     {
-                        clsMain.m_img5_off = new Bitmap(wEnv + "_off.PNG", true);
+                        clsMain.m_img5_off = new Bitmap(wFile + "_off.PNG", true);
                         this.cmdSite5.Image = clsMain.m_img5_off;
                         this.cmdSite5.Visible = true;
 
-                        if (clsMain.isFile(wEnv + "_on.PNG"))
-                            clsMain.m_img5_on = new Bitmap(wEnv + "_on.PNG", true);
+                        if (clsMain.isFile(wFile + "_on.PNG"))
+                            clsMain.m_img5_on = new Bitmap(wFile + "_on.PNG", true);
                         else
                             clsMain.m_img5_on = clsMain.m_img5_off;
                     }
@@ -267,29 +266,29 @@ namespace GameLanucher
                     wTmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
                     if (wTmp.Length > 0)
                     {
-                        wEnv = Application.StartupPath + "\\image\\" + wTmp;
+                        wFile = Application.StartupPath + "\\image\\" + wTmp;
 
-                        if (clsMain.isFile(wEnv + "_off.PNG"))
+                        if (clsMain.isFile(wFile + "_off.PNG"))
                         {
-                            clsMain.m_img5_off = new Bitmap(wEnv + "_off.PNG", true);
+                            clsMain.m_img5_off = new Bitmap(wFile + "_off.PNG", true);
                             this.cmdSite5.Image = clsMain.m_img5_off;
                             this.cmdSite5.Visible = true;
 
-                            if (clsMain.isFile(wEnv + "_on.PNG"))
-                                clsMain.m_img5_on = new Bitmap(wEnv + "_on.PNG", true);
+                            if (clsMain.isFile(wFile + "_on.PNG"))
+                                clsMain.m_img5_on = new Bitmap(wFile + "_on.PNG", true);
                             else
                                 clsMain.m_img5_on = clsMain.m_img5_off;
                         } else {
-                            wEnv = Application.StartupPath + "\\image\\star_" + wTmp;
+                            wFile = Application.StartupPath + "\\image\\star_" + wTmp;
 
-                            if (clsMain.isFile(wEnv + "_off.PNG"))
+                            if (clsMain.isFile(wFile + "_off.PNG"))
                             {
-                                clsMain.m_img5_off = new Bitmap(wEnv + "_off.PNG", true);
+                                clsMain.m_img5_off = new Bitmap(wFile + "_off.PNG", true);
                                 this.cmdSite5.Image = clsMain.m_img5_off;
                                 this.cmdSite5.Visible = true;
 
-                                if (clsMain.isFile(wEnv + "_on.PNG"))
-                                    clsMain.m_img5_on = new Bitmap(wEnv + "_on.PNG", true);
+                                if (clsMain.isFile(wFile + "_on.PNG"))
+                                    clsMain.m_img5_on = new Bitmap(wFile + "_on.PNG", true);
                                 else
                                     clsMain.m_img5_on = clsMain.m_img5_off;
                             }
@@ -308,12 +307,11 @@ namespace GameLanucher
         }
 
         /// <summary>
-        /// This handler is wired to this form's MouseMove despite its name. The form has no border,
-        /// so releasing capture and sending WM_NCLBUTTONDOWN with HTCAPTION makes Windows drag the
-        /// window as if by its title bar. It acts on a move over the form's background while the
-        /// left button is held.
+        /// The form has no border, so releasing capture and sending WM_NCLBUTTONDOWN with HTCAPTION
+        /// makes Windows drag the window as if by its title bar. It acts on a move over the form's
+        /// background while the left button is held.
         /// </summary>
-        private void frmWar3_MouseMove(object sender, MouseEventArgs e)
+        private void frmStar_MouseMove(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Left) return;
             clsMain.ReleaseCapture();
@@ -324,8 +322,8 @@ namespace GameLanucher
         {
             // The "star" value is written before either launch route, using whatever ExePath
             // holds.
-            string m_path = ExePath + "\\Starcraft.exe";
-            clsRegistry.SetValueHKCU("SOFTWARE\\Leaders\\CDGame", "star", m_path);
+            string path = ExePath + "\\Starcraft.exe";
+            clsRegistry.SetValueHKCU("SOFTWARE\\Leaders\\CDGame", "star", path);
 
             // The management client is used only when all three hold: the registry install is
             // valid, a client path was found, and AutoKey enabled atc. Otherwise the game is
@@ -336,7 +334,7 @@ namespace GameLanucher
             }
             else
             {
-                clsMain.AppExecute(m_path, "", "", "", true);
+                clsMain.AppExecute(path, "", "", "", true);
             }
             // The launcher always exits after starting the game, whichever route was taken.
             clsMain.ChkVisible();
@@ -346,8 +344,8 @@ namespace GameLanucher
         private void cmdRun2_Click(object sender, EventArgs e)
         {
             // The editor is started directly and never goes through the management client.
-            string m_path = ExePath + "\\StarEdit.exe";
-            clsMain.AppExecute(m_path, "", "", "", true);
+            string path = ExePath + "\\StarEdit.exe";
+            clsMain.AppExecute(path, "", "", "", true);
             clsMain.ChkVisible();
             Application.Exit();
         }
@@ -356,14 +354,14 @@ namespace GameLanucher
         {
             // Both folder buttons build their paths from ExePath, so they depend on the install
             // search in frmStar_Load.
-            string m_path = ExePath + "\\Maps";
-            clsMain.FolderOpen(m_path);
+            string path = ExePath + "\\Maps";
+            clsMain.FolderOpen(path);
         }
 
         private void cmdFolder1_Click(object sender, EventArgs e)
         {
-            string m_path = ExePath + "\\Maps\\replays";
-            clsMain.FolderOpen(m_path);
+            string path = ExePath + "\\Maps\\replays";
+            clsMain.FolderOpen(path);
         }
 
         /// <summary>
