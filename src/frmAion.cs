@@ -97,13 +97,13 @@ namespace GameLanucher
             {
                 m_site4 = sUrl;
 
-                String sExe = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "AION", "Image4");
-                if (sExe.Length > 0)
+                String sImg = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "AION", "Image4");
+                if (sImg.Length > 0)
                 {
                     // Image4 names a file stem, not a file. With Image4 = "event", the button
                     // needs image\event_off.PNG, and image\event_on.PNG is used for hover when
                     // present.
-                    String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sExe;
+                    String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sImg;
 
                     // Without an _off image the button stays hidden even though m_site4 is set, so
                     // a URL with no image never shows. A missing _on image reuses the _off bitmap,
@@ -134,10 +134,10 @@ namespace GameLanucher
                 {
                     m_site4 = sUrl;
 
-                    String sExe = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
-                    if (sExe.Length > 0)
+                    String sImg = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
+                    if (sImg.Length > 0)
                     {
-                        String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sExe;
+                        String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sImg;
 
                         if (clsMain.isFile(sPath + "_off.PNG"))
                         {
@@ -154,7 +154,7 @@ namespace GameLanucher
                         {
                             // With Image4 = "event", this tries image\aion_event_off.PNG after
                             // image\event_off.PNG was not found.
-                            sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\aion_" + sExe;
+                            sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\aion_" + sImg;
 
                             if (clsMain.isFile(sPath + "_off.PNG"))
                             {
@@ -179,10 +179,10 @@ namespace GameLanucher
             {
                 m_site5 = sUrl;
 
-                String sExe = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "AION", "Image5");
-                if (sExe.Length > 0)
+                String sImg = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "AION", "Image5");
+                if (sImg.Length > 0)
                 {
-                    String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sExe;
+                    String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sImg;
 
                     if (clsMain.isFile(sPath + "_off.PNG"))
                     {
@@ -204,10 +204,10 @@ namespace GameLanucher
                 {
                     m_site5 = sUrl;
 
-                    String sExe = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
-                    if (sExe.Length > 0)
+                    String sImg = clsIni.getIni(System.Windows.Forms.Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
+                    if (sImg.Length > 0)
                     {
-                        String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sExe;
+                        String sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\" + sImg;
 
                         if (clsMain.isFile(sPath + "_off.PNG"))
                         {
@@ -222,7 +222,7 @@ namespace GameLanucher
                         }
                         else
                         {
-                            sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\aion_" + sExe;
+                            sPath = System.Windows.Forms.Application.StartupPath + "\\" + "image\\aion_" + sImg;
 
                             if (clsMain.isFile(sPath + "_off.PNG"))
                             {

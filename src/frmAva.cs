@@ -595,28 +595,28 @@ namespace GameLanucher
         }
         private void cmdSite1_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site1, "", "", "", false);
+            clsMain.AppExecute(m_site1, "", "", "", false);
         }
 
         private void cmdSite2_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site2, "", "", "", false);
+            clsMain.AppExecute(m_site2, "", "", "", false);
         }
 
         private void cmdSite3_Click(object sender, EventArgs e)
         {
             //  네이버 카페
-            clsMain.AppExecute(frmAva.m_site3, "", "", "", false);
+            clsMain.AppExecute(m_site3, "", "", "", false);
         }
 
         private void cmdSite4_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site4, "", "", "", false);
+            clsMain.AppExecute(m_site4, "", "", "", false);
         }
 
         private void cmdSite5_Click(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site5, "", "", "", false);
+            clsMain.AppExecute(m_site5, "", "", "", false);
         }
 
         private void cmdExit_Click(object sender, EventArgs e)
@@ -808,7 +808,7 @@ namespace GameLanucher
         /// </summary>
         private void cmdSite4_Click_1(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site4, "", "", "", false);
+            clsMain.AppExecute(m_site4, "", "", "", false);
         }
 
         /// <summary>
@@ -816,7 +816,7 @@ namespace GameLanucher
         /// </summary>
         private void cmdSite5_Click_1(object sender, EventArgs e)
         {
-            clsMain.AppExecute(frmAva.m_site5, "", "", "", false);
+            clsMain.AppExecute(m_site5, "", "", "", false);
         }
     }
 }

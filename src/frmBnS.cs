@@ -44,7 +44,7 @@ namespace GameLanucher
         private void frmBnS_Load(object sender, EventArgs e)
         {
             // The launcher is kept off the taskbar.
-            base.ShowInTaskbar = false;
+            ShowInTaskbar = false;
 
             BackgroundImage = GameLanucher.Properties.Resources.bs_bg;
 
@@ -84,38 +84,38 @@ namespace GameLanucher
                 }
             }
 
-            string m_s;
+            string tmp;
 
             // site1
-            m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site1");
-            if (m_s.Length > 0)
-                m_site1 = m_s;
+            tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site1");
+            if (tmp.Length > 0)
+                m_site1 = tmp;
 
             // site2
-            m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site2");
-            if (m_s.Length > 0)
-                m_site2 = m_s;
+            tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site2");
+            if (tmp.Length > 0)
+                m_site2 = tmp;
 
             // site3
-            m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site3");
-            if (m_s.Length > 0)
-                m_site3 = m_s;
+            tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site3");
+            if (tmp.Length > 0)
+                m_site3 = tmp;
 
             // site4
-            m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site4");
+            tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site4");
             // Site4 is read from the 블레이드앤소울 section first. The ENV section is read only when that
             // key is empty. The URL is stored even when no image is found, but then the button
             // stays hidden, as set in the designer.
-            if (m_s.Length > 0)
+            if (tmp.Length > 0)
             {
-                m_site4 = m_s;
-                m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Image4");
-                if (m_s.Length > 0)
+                m_site4 = tmp;
+                tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Image4");
+                if (tmp.Length > 0)
                 {
                     // For example, Image4 = "cafe" loads image\cafe_off.PNG and image\cafe_on.PNG.
                     // Only the ENV branch also tries the "bs_" prefix, as in
                     // image\bs_cafe_off.PNG.
-                    string file = Application.StartupPath + "\\image\\" + m_s;
+                    string file = Application.StartupPath + "\\image\\" + tmp;
                     if (clsMain.isFile(file + "_off.PNG"))
                     {
                         clsMain.m_img4_off = new Bitmap(file + "_off.PNG", true);
@@ -133,14 +133,14 @@ namespace GameLanucher
             }
             else
             {
-                m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site4");
-                if (m_s.Length > 0)
+                tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site4");
+                if (tmp.Length > 0)
                 {
-                    m_site4 = m_s;
-                    m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
-                    if (m_s.Length > 0)
+                    m_site4 = tmp;
+                    tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
+                    if (tmp.Length > 0)
                     {
-                        string file = Application.StartupPath + "\\image\\" + m_s;
+                        string file = Application.StartupPath + "\\image\\" + tmp;
                         if (clsMain.isFile(file + "_off.PNG"))
                         {
                             clsMain.m_img4_off = new Bitmap(file + "_off.PNG", true);
@@ -156,7 +156,7 @@ namespace GameLanucher
                         {
                             // This second name is tried only when the plain name has no _off.PNG
                             // file.
-                            file = Application.StartupPath + "\\image\\bs_" + m_s;
+                            file = Application.StartupPath + "\\image\\bs_" + tmp;
                             if (clsMain.isFile(file + "_off.PNG"))
                             {
                                 clsMain.m_img4_off = new Bitmap(file + "_off.PNG", true);
@@ -174,15 +174,15 @@ namespace GameLanucher
             }
 
             // site5
-            m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site5");
+            tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Site5");
             // Site5 follows the same rules as Site4, but uses its own images and its own button.
-            if (m_s.Length > 0)
+            if (tmp.Length > 0)
             {
-                m_site5 = m_s;
-                m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Image5");
-                if (m_s.Length > 0)
+                m_site5 = tmp;
+                tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "블레이드앤소울", "Image5");
+                if (tmp.Length > 0)
                 {
-                    string file = Application.StartupPath + "\\image\\" + m_s;
+                    string file = Application.StartupPath + "\\image\\" + tmp;
                     if (clsMain.isFile(file + "_off.PNG"))
                     {
                         clsMain.m_img5_off = new Bitmap(file + "_off.PNG", true);
@@ -198,14 +198,14 @@ namespace GameLanucher
             }
             else
             {
-                m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site5");
-                if (m_s.Length > 0)
+                tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Site5");
+                if (tmp.Length > 0)
                 {
-                    m_site5 = m_s;
-                    m_s = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
-                    if (m_s.Length > 0)
+                    m_site5 = tmp;
+                    tmp = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
+                    if (tmp.Length > 0)
                     {
-                        string file = Application.StartupPath + "\\image\\" + m_s;
+                        string file = Application.StartupPath + "\\image\\" + tmp;
                         if (clsMain.isFile(file + "_off.PNG"))
                         {
                             clsMain.m_img5_off = new Bitmap(file + "_off.PNG", true);
@@ -219,7 +219,7 @@ namespace GameLanucher
                         }
                         else
                         {
-                            file = Application.StartupPath + "\\image\\bs_" + m_s;
+                            file = Application.StartupPath + "\\image\\bs_" + tmp;
                             if (clsMain.isFile(file + "_off.PNG"))
                             {
                                 clsMain.m_img5_off = new Bitmap(file + "_off.PNG", true);

@@ -45,14 +45,14 @@ namespace GameLanucher
             {
                 // An empty default plus the Length check keeps a missing registry value from being
                 // treated as a path.
-                string temp_still = clsRegistry.GetValueHKCU(@"SOFTWARE\Nexon\Counter-Strike Online", "RootPath", "");
+                string regPath = clsRegistry.GetValueHKCU(@"SOFTWARE\Nexon\Counter-Strike Online", "RootPath", "");
                 // If neither source gives a directory, ExePath keeps the raw ini value, which may
                 // be empty.
-                if (temp_still.Length > 0 && clsMain.isDirectory(temp_still))
+                if (regPath.Length > 0 && clsMain.isDirectory(regPath))
                 {
                     // The registry path is passed through clsMain.PathCheck before use; the ini
                     // path is not.
-                    ExePath = clsMain.PathCheck(temp_still);
+                    ExePath = clsMain.PathCheck(regPath);
                 }
             }
 
@@ -259,8 +259,7 @@ namespace GameLanucher
         private void cmdFolder_Click(object sender, EventArgs e)
         {
             //폴더 열기
-            string temp_save = ExePath + "\\BIN" + "\\" + "SAVE";
-            clsMain.FolderOpen(temp_save);
+            clsMain.FolderOpen(ExePath + "\\BIN\\SAVE");
         }
 
         private void cmdGTalk_Click(object sender, EventArgs e)

@@ -55,13 +55,13 @@ namespace GameLanucher
                 {
                     //리스트에있는 값들 중 폴더가 존재하는 폴더를 체크.
                     //리스트에 원하는 경로를 추가 가능
-                    foreach (string pass in Path)
+                    foreach (string chkPath in Path)
                     {
                         // List entries are used as written, without PathCheck, unlike the ini and
                         // registry values. The first existing folder wins, C before D before E.
-                        if (clsMain.isDirectory(pass))
+                        if (clsMain.isDirectory(chkPath))
                         {
-                            ExePath = pass;
+                            ExePath = chkPath;
                             break;
                         }
                     }
@@ -100,20 +100,20 @@ namespace GameLanucher
                 str = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", "FIFAONLINE3", "Image4");
                 if (str.Length > 0)
                 {
-                    string pass = Application.StartupPath + @"\image\" + str;
+                    string imgPath = Application.StartupPath + @"\image\" + str;
                     // The button is shown only when the _off image exists. With a URL but no image
                     // it stays hidden, as the designer sets it, and its click and hover handlers
                     // never run.
-                    if (clsMain.isFile(pass + "_off.PNG"))
+                    if (clsMain.isFile(imgPath + "_off.PNG"))
                     {
                         // GDI+ keeps the file open while this Bitmap lives, so the PNG cannot be
                         // replaced while the launcher runs.
-                        clsMain.m_img4_off = new Bitmap(pass + "_off.PNG", true);
+                        clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                         cmdSite4.Image = clsMain.m_img4_off;
                         cmdSite4.Visible = true;
-                        if (clsMain.isFile(pass + "_on.PNG"))
+                        if (clsMain.isFile(imgPath + "_on.PNG"))
                         {
-                            clsMain.m_img4_on = new Bitmap(pass + "_on.PNG", true);
+                            clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                         }
                         else
                         {
@@ -136,15 +136,15 @@ namespace GameLanucher
                     str = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", "ENV", "Image4");
                     if (str.Length > 0)
                     {
-                        string pass = Application.StartupPath + @"\image\" + str;
-                        if (clsMain.isFile(pass + "_off.PNG"))
+                        string imgPath = Application.StartupPath + @"\image\" + str;
+                        if (clsMain.isFile(imgPath + "_off.PNG"))
                         {
-                            clsMain.m_img4_off = new Bitmap(pass + "_off.PNG", true);
+                            clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                             cmdSite4.Image = clsMain.m_img4_off;
                             cmdSite4.Visible = true;
-                            if (clsMain.isFile(pass + "_on.PNG"))
+                            if (clsMain.isFile(imgPath + "_on.PNG"))
                             {
-                                clsMain.m_img4_on = new Bitmap(pass + "_on.PNG", true);
+                                clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                             }
                             else
                             {
@@ -156,15 +156,15 @@ namespace GameLanucher
                             // Only the [ENV] lookup retries with a "fifa3_" prefix. For
                             // Image4=cafe it tries image\cafe_off.PNG first, then
                             // image\fifa3_cafe_off.PNG.
-                            pass = Application.StartupPath + @"\image\fifa3_" + str;
-                            if (clsMain.isFile(pass + "_off.PNG"))
+                            imgPath = Application.StartupPath + @"\image\fifa3_" + str;
+                            if (clsMain.isFile(imgPath + "_off.PNG"))
                             {
-                                clsMain.m_img4_off = new Bitmap(pass + "_off.PNG", true);
+                                clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                                 cmdSite4.Image = clsMain.m_img4_off;
                                 cmdSite4.Visible = true;
-                                if (clsMain.isFile(pass + "_on.PNG"))
+                                if (clsMain.isFile(imgPath + "_on.PNG"))
                                 {
-                                    clsMain.m_img4_on = new Bitmap(pass + "_on.PNG", true);
+                                    clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                                 }
                                 else
                                 {
@@ -187,15 +187,15 @@ namespace GameLanucher
                 str = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", "FIFAONLINE3", "Image5");
                 if (str.Length > 0)
                 {
-                    string pass = Application.StartupPath + @"\image\" + str;
-                    if (clsMain.isFile(pass + "_off.PNG"))
+                    string imgPath = Application.StartupPath + @"\image\" + str;
+                    if (clsMain.isFile(imgPath + "_off.PNG"))
                     {
-                        clsMain.m_img5_off = new Bitmap(pass + "_off.PNG", true);
+                        clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                         cmdSite5.Image = clsMain.m_img5_off;
                         cmdSite5.Visible = true;
-                        if (clsMain.isFile(pass + "_on.PNG"))
+                        if (clsMain.isFile(imgPath + "_on.PNG"))
                         {
-                            clsMain.m_img5_on = new Bitmap(pass + "_on.PNG", true);
+                            clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                         }
                         else
                         {
@@ -214,15 +214,15 @@ namespace GameLanucher
                     str = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", "ENV", "Image5");
                     if (str.Length > 0)
                     {
-                        string pass = Application.StartupPath + @"\image\" + str;
-                        if (clsMain.isFile(pass + "_off.PNG"))
+                        string imgPath = Application.StartupPath + @"\image\" + str;
+                        if (clsMain.isFile(imgPath + "_off.PNG"))
                         {
-                            clsMain.m_img5_off = new Bitmap(pass + "_off.PNG", true);
+                            clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                             cmdSite5.Image = clsMain.m_img5_off;
                             cmdSite5.Visible = true;
-                            if (clsMain.isFile(pass + "_on.PNG"))
+                            if (clsMain.isFile(imgPath + "_on.PNG"))
                             {
-                                clsMain.m_img5_on = new Bitmap(pass + "_on.PNG", true);
+                                clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                             }
                             else
                             {
@@ -231,15 +231,15 @@ namespace GameLanucher
                         }
                         else
                         {
-                            pass = Application.StartupPath + @"\image\fifa3_" + str;
-                            if (clsMain.isFile(pass + "_off.PNG"))
+                            imgPath = Application.StartupPath + @"\image\fifa3_" + str;
+                            if (clsMain.isFile(imgPath + "_off.PNG"))
                             {
-                                clsMain.m_img5_off = new Bitmap(pass + "_off.PNG", true);
+                                clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                                 cmdSite5.Image = clsMain.m_img5_off;
                                 cmdSite5.Visible = true;
-                                if (clsMain.isFile(pass + "_on.PNG"))
+                                if (clsMain.isFile(imgPath + "_on.PNG"))
                                 {
-                                    clsMain.m_img5_on = new Bitmap(pass + "_on.PNG", true);
+                                    clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                                 }
                                 else
                                 {

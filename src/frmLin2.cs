@@ -513,22 +513,22 @@ namespace GameLanucher
         {
             // Reached only when cmdSite4 is visible. Load makes it visible only after setting both
             // m_img4_off and m_img4_on, so neither is null here.
-            cmdSite4.Image = (System.Drawing.Image)clsMain.m_img4_on;
+            cmdSite4.Image = clsMain.m_img4_on;
         }
 
         private void cmdSite4_MouseLeave(object sender, EventArgs e)
         {
-            cmdSite4.Image = (System.Drawing.Image)clsMain.m_img4_off;
+            cmdSite4.Image = clsMain.m_img4_off;
         }
 
         private void cmdSite5_MouseEnter(object sender, EventArgs e)
         {
-            cmdSite5.Image = (System.Drawing.Image)clsMain.m_img5_on;
+            cmdSite5.Image = clsMain.m_img5_on;
         }
 
         private void cmdSite5_MouseLeave(object sender, EventArgs e)
         {
-            cmdSite5.Image = (System.Drawing.Image)clsMain.m_img5_off;
+            cmdSite5.Image = clsMain.m_img5_off;
         }
         #endregion
 

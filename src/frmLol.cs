@@ -21,7 +21,7 @@ namespace GameLanucher
         /// </summary>
         static string m_site4 = "";
         static string m_site5 = "";
-        static string path_2 = @"D:\Riot Games\League of Legends";
+        static string DefaultTestPath = @"D:\Riot Games\League of Legends";
         /// <summary>
         /// Filled in frmLol_Load, and used by the run and folder buttons.
         /// </summary>
@@ -105,7 +105,7 @@ namespace GameLanucher
                     // The registry value may use forward slashes. It is turned into backslashes
                     // before the substring test and the "\\RADS" strip, which both look for
                     // backslashes.
-                    str = str.Replace("/", "\\"); ;
+                    str = str.Replace("/", "\\");
                     // The RADS path is only taken for the KR install, and only if the folder
                     // exists. IndexOf must be greater than 0, so a path that begins with the
                     // folder name is skipped.
@@ -157,11 +157,11 @@ namespace GameLanucher
                 }
             }
 
-            // TestPath has no registry or folder search. It falls back straight to path_2, and
-            // that folder is not checked for existence.
+            // TestPath has no registry or folder search. It falls back straight to DefaultTestPath,
+            // and that folder is not checked for existence.
             if (!clsMain.isDirectory(TestPath))
             {
-                TestPath = path_2;
+                TestPath = DefaultTestPath;
             }
 
             // An empty ini value keeps the built-in default address.
