@@ -32,7 +32,7 @@ namespace GameLanucher
     /// <summary>
     /// Last-resort install folders, tried in this order. The first one that exists wins.
     /// </summary>
-    private string[] Path = new string[3]
+    private string[] Path = new string[]
     {
       "C:\\Netmarble\\Ma9TheReal",
       "D:\\Netmarble\\Ma9TheReal",

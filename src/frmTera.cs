@@ -245,16 +245,16 @@ namespace GameLanucher
                 swDir = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", @"테라", @"Image5");
                 if (swDir.Length > 0)
                 {
-                    string ImageName4 = Application.StartupPath + @"\image\" + swDir;
-                    if (clsMain.isFile(ImageName4 + @"_off.PNG"))
+                    string ImageName5 = Application.StartupPath + @"\image\" + swDir;
+                    if (clsMain.isFile(ImageName5 + @"_off.PNG"))
                     {
-                        clsMain.m_img5_off = new Bitmap(ImageName4 + @"_off.PNG", true);
+                        clsMain.m_img5_off = new Bitmap(ImageName5 + @"_off.PNG", true);
                         cmdSite5.Image = clsMain.m_img5_off;
                         cmdSite5.Visible = true;
 
-                        if (clsMain.isFile(ImageName4 + @"_on.PNG"))
+                        if (clsMain.isFile(ImageName5 + @"_on.PNG"))
                         {
-                            clsMain.m_img5_on = new Bitmap(ImageName4 + @"_on.PNG", true);
+                            clsMain.m_img5_on = new Bitmap(ImageName5 + @"_on.PNG", true);
                         }
                         else
                         {
@@ -273,16 +273,16 @@ namespace GameLanucher
                     swDir = clsIni.getIni(Application.StartupPath + @"\GameUrl.ini", @"ENV", @"Image5");
                     if (swDir.Length > 0)
                     {
-                        string ImageName4 = Application.StartupPath + @"\image\" + swDir;
-                        if (clsMain.isFile(ImageName4 + @"_off.PNG"))
+                        string ImageName5 = Application.StartupPath + @"\image\" + swDir;
+                        if (clsMain.isFile(ImageName5 + @"_off.PNG"))
                         {
-                            clsMain.m_img5_off = new Bitmap(ImageName4 + @"_off.PNG", true);
+                            clsMain.m_img5_off = new Bitmap(ImageName5 + @"_off.PNG", true);
                             cmdSite5.Image = clsMain.m_img5_off;
                             cmdSite5.Visible = true;
 
-                            if (clsMain.isFile(ImageName4 + @"_on.PNG"))
+                            if (clsMain.isFile(ImageName5 + @"_on.PNG"))
                             {
-                                clsMain.m_img5_on = new Bitmap(ImageName4 + @"_on.PNG", true);
+                                clsMain.m_img5_on = new Bitmap(ImageName5 + @"_on.PNG", true);
                             }
                             else
                             {
@@ -292,16 +292,16 @@ namespace GameLanucher
                         }
                         else
                         {
-                            ImageName4 = Application.StartupPath + @"\image\tera_" + swDir;
-                            if (clsMain.isFile(ImageName4 + @"_off.PNG"))
+                            ImageName5 = Application.StartupPath + @"\image\tera_" + swDir;
+                            if (clsMain.isFile(ImageName5 + @"_off.PNG"))
                             {
-                                clsMain.m_img5_off = new Bitmap(ImageName4 + @"_off.PNG", true);
+                                clsMain.m_img5_off = new Bitmap(ImageName5 + @"_off.PNG", true);
                                 cmdSite5.Image = clsMain.m_img5_off;
                                 cmdSite5.Visible = true;
 
-                                if (clsMain.isFile(ImageName4 + @"_on.PNG"))
+                                if (clsMain.isFile(ImageName5 + @"_on.PNG"))
                                 {
-                                    clsMain.m_img5_on = new Bitmap(ImageName4 + @"_on.PNG", true);
+                                    clsMain.m_img5_on = new Bitmap(ImageName5 + @"_on.PNG", true);
                                 }
                                 else
                                 {

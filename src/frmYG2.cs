@@ -388,11 +388,11 @@ namespace GameLanucher
                 if (ExePath == "")
                 {
                     //기본폴더에서 참조한다.
-                    foreach (string value1 in Path)
+                    foreach (string chkPath in Path)
                     {
-                        if (clsMain.isDirectory(value1) == true)
+                        if (clsMain.isDirectory(chkPath) == true)
                         {
-                            ExePath = value1;
+                            ExePath = chkPath;
                             break;
                         }
                     }
@@ -424,20 +424,20 @@ namespace GameLanucher
             {
                 m_site4 = strTemp1;
 
-                string imgfile1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "열혈강호2", "Image4");
-                if (imgfile1.Length > 0)
+                string imgFile = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "열혈강호2", "Image4");
+                if (imgFile.Length > 0)
                 {
-                    string imgpath1 = Application.StartupPath + "\\image\\" + imgfile1;
+                    string imgPath = Application.StartupPath + "\\image\\" + imgFile;
                     // The button is shown only when the "_off" image exists. If the URL is set but
                     // no image is found, m_site4 is filled in but the button stays hidden.
-                    if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                    if (clsMain.isFile(imgPath + "_off.PNG"))
                     {
-                        clsMain.m_img4_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                        clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                         cmdSite4.Image = clsMain.m_img4_off;
                         cmdSite4.Visible = true;
-                        if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                        if (clsMain.isFile(imgPath + "_on.PNG"))
                         {
-                            clsMain.m_img4_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                            clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                         }
                         else
                         {
@@ -455,18 +455,18 @@ namespace GameLanucher
                 {
                     m_site4 = strTemp1;
 
-                    string imgfile1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
-                    if (imgfile1.Length > 0)
+                    string imgFile = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image4");
+                    if (imgFile.Length > 0)
                     {
-                        string imgpath1 = Application.StartupPath + "\\image\\" + imgfile1;
-                        if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                        string imgPath = Application.StartupPath + "\\image\\" + imgFile;
+                        if (clsMain.isFile(imgPath + "_off.PNG"))
                         {
-                            clsMain.m_img4_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                            clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                             cmdSite4.Image = clsMain.m_img4_off;
                             cmdSite4.Visible = true;
-                            if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                            if (clsMain.isFile(imgPath + "_on.PNG"))
                             {
-                                clsMain.m_img4_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                                clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                             }
                             else
                             {
@@ -478,15 +478,15 @@ namespace GameLanucher
                             // Only the [ENV] branch tries the prefixed name as well. For example,
                             // Image4=event tries image\event_off.PNG first, then
                             // image\yg2_event_off.PNG.
-                            imgpath1 = Application.StartupPath + "\\image\\yg2_" + imgfile1;
-                            if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                            imgPath = Application.StartupPath + "\\image\\yg2_" + imgFile;
+                            if (clsMain.isFile(imgPath + "_off.PNG"))
                             {
-                                clsMain.m_img4_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                                clsMain.m_img4_off = new Bitmap(imgPath + "_off.PNG", true);
                                 cmdSite4.Image = clsMain.m_img4_off;
                                 cmdSite4.Visible = true;
-                                if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                                if (clsMain.isFile(imgPath + "_on.PNG"))
                                 {
-                                    clsMain.m_img4_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                                    clsMain.m_img4_on = new Bitmap(imgPath + "_on.PNG", true);
                                 }
                                 else
                                 {
@@ -506,18 +506,18 @@ namespace GameLanucher
             {
                 m_site5 = strTemp1;
 
-                string imgfile1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "열혈강호2", "Image5");
-                if (imgfile1.Length > 0)
+                string imgFile = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "열혈강호2", "Image5");
+                if (imgFile.Length > 0)
                 {
-                    string imgpath1 = Application.StartupPath + "\\image\\" + imgfile1;
-                    if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                    string imgPath = Application.StartupPath + "\\image\\" + imgFile;
+                    if (clsMain.isFile(imgPath + "_off.PNG"))
                     {
-                        clsMain.m_img5_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                        clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                         cmdSite5.Image = clsMain.m_img5_off;
                         cmdSite5.Visible = true;
-                        if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                        if (clsMain.isFile(imgPath + "_on.PNG"))
                         {
-                            clsMain.m_img5_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                            clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                         }
                         else
                         {
@@ -533,18 +533,18 @@ namespace GameLanucher
                 {
                     m_site5 = strTemp1;
 
-                    string imgfile1 = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
-                    if (imgfile1.Length > 0)
+                    string imgFile = clsIni.getIni(Application.StartupPath + "\\GameUrl.ini", "ENV", "Image5");
+                    if (imgFile.Length > 0)
                     {
-                        string imgpath1 = Application.StartupPath + "\\image\\" + imgfile1;
-                        if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                        string imgPath = Application.StartupPath + "\\image\\" + imgFile;
+                        if (clsMain.isFile(imgPath + "_off.PNG"))
                         {
-                            clsMain.m_img5_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                            clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                             cmdSite5.Image = clsMain.m_img5_off;
                             cmdSite5.Visible = true;
-                            if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                            if (clsMain.isFile(imgPath + "_on.PNG"))
                             {
-                                clsMain.m_img5_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                                clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                             }
                             else
                             {
@@ -553,15 +553,15 @@ namespace GameLanucher
                         }
                         else
                         {
-                            imgpath1 = Application.StartupPath + "\\image\\yg2_" + imgfile1;
-                            if (clsMain.isFile(imgpath1 + "_off.PNG"))
+                            imgPath = Application.StartupPath + "\\image\\yg2_" + imgFile;
+                            if (clsMain.isFile(imgPath + "_off.PNG"))
                             {
-                                clsMain.m_img5_off = new Bitmap(imgpath1 + "_off.PNG", true);
+                                clsMain.m_img5_off = new Bitmap(imgPath + "_off.PNG", true);
                                 cmdSite5.Image = clsMain.m_img5_off;
                                 cmdSite5.Visible = true;
-                                if (clsMain.isFile(imgpath1 + "_on.PNG"))
+                                if (clsMain.isFile(imgPath + "_on.PNG"))
                                 {
-                                    clsMain.m_img5_on = new Bitmap(imgpath1 + "_on.PNG", true);
+                                    clsMain.m_img5_on = new Bitmap(imgPath + "_on.PNG", true);
                                 }
                                 else
                                 {
