@@ -306,8 +306,7 @@ namespace GameLanucher
 
         private void cmdGTalk_Click(object sender, EventArgs e)
         {
-            // The helper tools are chosen by the etcAppType value passed as an int, so the enum
-            // order matters to AppExecuteEtc.
+            // Each tool button passes its own etcAppType value to AppExecuteEtc, which starts that tool.
             clsMain.AppExecuteEtc((int)clsMain.etcAppType.eGTALK);
         }
 
